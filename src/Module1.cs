@@ -9,6 +9,8 @@ using ObreVel;
 
 internal partial class Module1
 {
+	// The C++ runtime's own start-up, locks and imports: nothing calls them and C# cannot compile them.
+#if NATIVE_RUNTIME_PLUMBING
 	[FixedAddressValueType]
 	internal static int CurrentDomainUninitialized;
 
@@ -1166,6 +1168,7 @@ internal partial class Module1
 	{
 		return to(_Str, _SubStr);
 	}
+#endif
 
 	/// <summary>
 	/// Picks a rounded-down axis start for a range dMin..dMax. The result always has the same sign
@@ -2158,6 +2161,8 @@ internal partial class Module1
 		}
 	}
 
+	// The C++ runtime's own start-up, locks and iterators: nothing calls them and C# cannot compile them.
+#if NATIVE_RUNTIME_PLUMBING
 	internal unsafe static WM.ey* CheckedBase(WM.ey** _It)
 	{
 		WM.ey* result = CheckedBase(_It, default(std._Unchanged_checked_iterator_base_type_tag));
@@ -2172,4 +2177,5 @@ internal partial class Module1
 		WM.ey* result = *_It;
 		return result;
 	}
+#endif
 }

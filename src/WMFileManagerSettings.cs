@@ -32,6 +32,34 @@ internal class WMFileManagerSettings : ApplicationSettingsBase, IDisposable
 		}
 	}
 
+	/// <summary>
+	/// Loads the settings that SaveUserData wrote; with no file yet the table is empty.
+	/// </summary>
+	public void ReadUserData()
+	{
+		FileStream fs = null;
+		SoapFormatter sf = null;
+		string filename;
+
+		filename = GetUserFile();
+		if (!File.Exists(filename))
+		{
+			PersistentData = new Hashtable();
+			return;
+		}
+		fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
+		sf = new SoapFormatter();
+
+		try
+		{
+			PersistentData = (Hashtable)sf.Deserialize(fs);
+		}
+		finally
+		{
+			fs.Close();
+		}
+	}
+
 	public object get_UserSetting(string key)
 	{
 		object v = PersistentData[key];

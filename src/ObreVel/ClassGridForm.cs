@@ -229,6 +229,7 @@ namespace ObreVel
             this.dataGridView1.TabIndex = 1;
             this.dataGridView1.VirtualMode = true;
             this.dataGridView1.CellPainting += new DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
+            this.dataGridView1.CellValueNeeded += new DataGridViewCellValueEventHandler(this.dataGridView1_CellValueNeeded);
             // 
             // ClassGridForm
             // 

@@ -150,7 +150,7 @@ namespace ObreVel
 				Plot.VolumeLType2 = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("VolumeLType2")));
 				Plot.VolumeLType3 = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("VolumeLType3")));
 				Plot.VolumeLType4 = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("VolumeLType4")));
-				Plot.UnKnownLType1 = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("UnKnownLType1")));
+				Plot.UnKnownLType1 = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("UnknownLType1")));
 				Plot.VertGridLType = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("VertGridLineType")));
 				Plot.HorzGridLType = ChartProp.ConvertToStyle(Convert.ToInt32((string)cp.get_UserSetting("HorzGridLineType")));
 				Plot.PressureWidth1 = Convert.ToInt32((string)cp.get_UserSetting("PressureWidth1"));

@@ -630,57 +630,67 @@ namespace ObreVel
 
 
         /// <summary>
-        /// Rebuilds the curve list from CurveNames using upper-cased substring tests. "Single TPR"
-        /// takes volume or flow-rate curves plus the two exact Quartzdyne names. With filter 0,
-        /// every listed curve is selected and plotted.
+        /// Rebuilds the curve list from CurveNames with the name tests of IsCurveInFilter. With
+        /// filter 0, every listed curve is selected and plotted.
         /// </summary>
         private void SetLASCurves(int iListFilterType)
         {
             int index;
             string Name = null;
-            string szAttention = null;
-            bool bPresFound, bTempFound, bVolumeFound;
-            Boolean tempVar;
 
             LBCurveNames.Items.Clear();
             for (index = 0; index < CurveNames.Count; index++)
             {
                 Name = CurveNames[index].ToString();
-                szAttention = Name.ToUpper();
-
-                bPresFound = szAttention.Contains("PRES");
-                bTempFound = szAttention.Contains("TEMP");
-                // "FLOW RATE" needs the space; "FLOWRATE" is not counted as volume.
-                bVolumeFound = (szAttention.Contains("VOLUME") || szAttention.Contains("FLOW RATE"));
-
-                switch (iListFilterType)
-                {
-                    case 0: //Single TPR
-                        tempVar = bVolumeFound;
-                        if (tempVar == true || String.Compare(szAttention, "QUARTZDYNE PRESSURE") == 0 || String.Compare(szAttention, "QUARTZDYNE TEMPERATURE") == 0)
-                            LBCurveNames.Items.Add(Name);
-                        break;
-                    case 1: //All TPR
-                        if (bPresFound || bTempFound || bVolumeFound)
-                            LBCurveNames.Items.Add(Name);
-                        break;
-                    case 2: //Pressure filter
-                        if (bPresFound)
-                            LBCurveNames.Items.Add(Name);
-                        break;
-                    case 3: //Temperature filter
-                        if (bTempFound)
-                            LBCurveNames.Items.Add(Name);
-                        break;
-                    case 4: //Volume filter
-                        if (bVolumeFound)
-                            LBCurveNames.Items.Add(Name);
-                        break;
-                    case 5: //No filter
-                        LBCurveNames.Items.Add(Name);
-                        break;
-                }
+                if (IsCurveInFilter(Name, iListFilterType))
+                    LBCurveNames.Items.Add(Name);
             }
+            SelectFilteredCurves();
+        }
+
+        /// <summary>
+        /// Tests a curve name with upper-cased substring tests. "Single TPR" takes volume or
+        /// flow-rate curves plus the two exact Quartzdyne names.
+        /// </summary>
+        private static bool IsCurveInFilter(string Name, int iListFilterType)
+        {
+            string szAttention = null;
+            bool bPresFound, bTempFound, bVolumeFound;
+            Boolean tempVar;
+
+            szAttention = Name.ToUpper();
+
+            bPresFound = szAttention.Contains("PRES");
+            bTempFound = szAttention.Contains("TEMP");
+            // "FLOW RATE" needs the space; "FLOWRATE" is not counted as volume.
+            bVolumeFound = (szAttention.Contains("VOLUME") || szAttention.Contains("FLOW RATE"));
+
+            switch (iListFilterType)
+            {
+                case 0: //Single TPR
+                    tempVar = bVolumeFound;
+                    return (tempVar == true || String.Compare(szAttention, "QUARTZDYNE PRESSURE") == 0 || String.Compare(szAttention, "QUARTZDYNE TEMPERATURE") == 0);
+                case 1: //All TPR
+                    return (bPresFound || bTempFound || bVolumeFound);
+                case 2: //Pressure filter
+                    return bPresFound;
+                case 3: //Temperature filter
+                    return bTempFound;
+                case 4: //Volume filter
+                    return bVolumeFound;
+                case 5: //No filter
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// With filter 0, selects every listed curve and plots them.
+        /// </summary>
+        private void SelectFilteredCurves()
+        {
+            int index;
+
             // Selection and plotting test the static filter, not the parameter, so the two must
             // agree when this runs.
             for (index = 0; index < this.LBCurveNames.Items.Count; index++)
@@ -1709,6 +1719,10 @@ namespace ObreVel
 
         private void WMPlotTPR_SizeChanged(object sender, EventArgs e)
         {
+            // Mono scales the form while InitializeComponent lays it out, before ShowFileList makes
+            // the chart.
+            if (GLGraph == null)
+                return;
             ChangeHeightView();
             Size SystemBorder;
             SystemBorder = SystemInformation.Border3DSize;
@@ -1842,6 +1856,10 @@ namespace ObreVel
 
         private void panel4_SizeChanged(object sender, EventArgs e)
         {
+            // Mono scales the form while InitializeComponent lays it out, before ShowFileList makes
+            // the chart.
+            if (GLGraph == null)
+                return;
             bool bContext = false;
             var g = panel4.CreateGraphics();
             Point p_tmp = default(Point), p;
@@ -2345,6 +2363,10 @@ namespace ObreVel
 
         private void panel4_Resize(object sender, EventArgs e)
         {
+            // Mono scales the form while InitializeComponent lays it out, before ShowFileList makes
+            // the chart.
+            if (GLGraph == null)
+                return;
             Size tempVar = SystemInformation.Border3DSize;
             Size tempVar2 = SystemInformation.Border3DSize;
             lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
