@@ -60,7 +60,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fills WMPlotTPR.UserUnits with "TOKEN:PLOTUNIT" and WMPlotTPR.UserUnitClass with the
 	/// EDataImportType number of the same line. The file is read from PanUnitsFolder, or from the
-	/// library's own folder while that is empty. The lists are emptied first, so a second call adds
+	/// folder the library was loaded from (before any shadow copy) while that is empty. The lists are emptied first, so a second call adds
 	/// no duplicates and a missing file leaves them empty.
 	/// </summary>
 	internal static void LoadUserUnits()
@@ -72,7 +72,7 @@ internal partial class Module1
 		WMPlotTPR.UserUnits.Clear();
 		WMPlotTPR.UserUnitClass.Clear();
 		if (szFolder == string.Empty)
-			szFolder = Path.GetDirectoryName(typeof(Module1).Assembly.Location);
+			szFolder = Path.GetDirectoryName(new Uri(typeof(Module1).Assembly.CodeBase).LocalPath);
 		szFile = Path.Combine(szFolder, UserUnitsFile);
 		if (!File.Exists(szFile))
 			return;

@@ -414,7 +414,8 @@ namespace ObreVel
 		}
 
 		/// <summary>
-		/// The band drawn under the panel's Y, 1 at the top, or 0.
+		/// The band drawn under the panel's Y, 1 at the top, or 0. A band's top edge is not in it, so
+		/// the Y of 0 that MouseClear sends is under no band.
 		/// </summary>
 		private static int GetGroupAt(int Y)
 		{
@@ -424,7 +425,7 @@ namespace ObreVel
 			for (i = 0; i < Rectlist.Count; i++)
 			{
 				Band = (Rectangle)Rectlist[i];
-				if (Y >= Band.Top && Y <= Band.Bottom)
+				if (Y > Band.Top && Y <= Band.Bottom)
 					return i + 1;
 			}
 			return 0;

@@ -473,7 +473,8 @@ namespace ObreVel
 			YPixelsPerUnit = 1.0 / XWin.V0;
 			XPixelsPerUnit = 1.0 / XWin.V2;
 	
-			if (XIndex < 0)
+			// Like getX, no marker without a marker curve or past its points.
+			if (XIndex < 0 || PMouse == null || XIndex >= ((XLPoly)PMouse).dy.Length)
 			{
 				ret = false;
 				return ret;
