@@ -29,6 +29,7 @@ namespace WMFileManager.Tests
             // Settings go to a folder of the tests' own, never the user's.
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
+            AppDomain.CurrentDomain.ProcessExit += delegate { Directory.Delete(Folder, true); };
             Thread UiThread = new Thread(delegate ()
             {
                 foreach (ThreadStart Body in Work.GetConsumingEnumerable())
