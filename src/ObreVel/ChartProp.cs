@@ -321,7 +321,8 @@ namespace ObreVel
 
         /// <summary>
         /// This copies colours, line styles, grid flags and iPenWidth field by field. Anything that
-        /// PlotObjects holds outside this list is not transferred in either direction.
+        /// PlotObjects holds outside this list is not transferred in either direction. The scale
+        /// colour is among them, so the Scale Labels button starts with the chart's colour.
         /// </summary>
         private void CopyPlot(PlotObjects Source, PlotObjects Dest)
         {
@@ -361,6 +362,7 @@ namespace ObreVel
             Dest.VolumeColor = Source.VolumeColor;
             Dest.UnKnownColor = Source.UnKnownColor;
             Dest.TimeColor = Source.TimeColor;
+            Dest.ScaleColor = Source.ScaleColor;
             Dest.VertGridColor = Source.VertGridColor;
             Dest.VertGridLType = Source.VertGridLType;
         }

@@ -1308,6 +1308,7 @@ namespace ObreVel
             // 
             panel4.BackColor = System.Drawing.SystemColors.Window;
             panel4.BorderStyle = BorderStyle.Fixed3D;
+            panel4.ContextMenuStrip = contextMenuStrip1;
             panel4.Controls.Add(toolStrip1);
             panel4.Dock = DockStyle.Fill;
             panel4.ForeColor = System.Drawing.SystemColors.WindowText;

@@ -186,14 +186,14 @@ namespace WMFileManager.Tests
                 Assert.NotEqual(iCurve, Chart.iCurrentLineView);
                 Assert.Equal(3, ((XLPoly)GLines.Polylist[Chart.iCurrentLineView]).iGroup);
 
-                // A right-drag zooms into the pressure band; Zoom Out restores it.
+                // A right-drag zooms into the pressure band; UnZoom on the chart's menu restores it.
                 Ui.Call(Window, "panel4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
                 Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.Right, 0, Pressure.Left + 200, Pressure.Bottom - 10, 0));
                 Ui.Call(Window, "panel4_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 200, Pressure.Bottom - 10, 0));
                 Assert.True(GLines.bZoomed);
                 Assert.True(Get<ToolStripButton>(Window, "TBZoomOut").Enabled);
                 Assert.True(((XLPoly)GLines.Polylist[0]).LastPoint < 10);
-                Ui.Click(Window, "TBZoomOut_Click");
+                Get<Panel>(Window, "panel4").ContextMenuStrip.Items[2].PerformClick();
                 Assert.False(GLines.bZoomed);
                 Assert.Equal(10, ((XLPoly)GLines.Polylist[0]).LastPoint);
                 Window.Dispose();
@@ -220,6 +220,7 @@ namespace WMFileManager.Tests
                 Assert.Equal(Color.Red.ToArgb(), GLines.Plot.PressureColor1.ToArgb());
                 Assert.Equal(DashStyle.Dash, GLines.Plot.UnKnownLType1);
                 Assert.False(GLines.Plot.bDrawVertGrid);
+                Assert.Equal(Color.Black.ToArgb(), GLines.Plot.ScaleColor.ToArgb());
                 Assert.True(GLines.bIsChart());
                 Window.Dispose();
             });
@@ -421,7 +422,7 @@ namespace WMFileManager.Tests
 
                 new CWMFileManager().CloseLogData();
                 Window = new WMPlotTPR(ref File);
-                Assert.Equal(0, Window.LBWellNames.Items.Count);
+                Assert.Empty(Window.LBWellNames.Items);
                 Window.Dispose();
             });
         }
