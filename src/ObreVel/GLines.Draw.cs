@@ -105,6 +105,11 @@ namespace ObreVel
 			bRedrawObjects = true;
 			using (SolidBrush BackBrush = new SolidBrush(Plot.BackgroundColor))
 				pg.FillRectangle(BackBrush, 0, 0, Width, Height);
+			if (gDevice == GPlotType.Monitor)
+			{
+				Rectlist.Clear();
+				MoveBarlist.Clear();
+			}
 			if (Polylist.Count == 0)
 			{
 				PMouse = null;
@@ -133,11 +138,7 @@ namespace ObreVel
 			ChartFont = new Font(Plot.FontName, Plot.FontSize, ChartProp.GetFontStyle(Plot.FontStyle));
 			iScaleArea = GetScaleArea(pg, ChartFont, iGroups);
 			if (gDevice == GPlotType.Monitor)
-			{
-				Rectlist.Clear();
-				MoveBarlist.Clear();
 				iLastScaleArea = iScaleArea;
-			}
 			for (iGroup = 1; iGroup <= iGroups; iGroup++)
 			{
 				ScaleGroup(iGroup, Width, Height, gDevice, iScaleArea);
