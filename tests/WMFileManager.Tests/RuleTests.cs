@@ -76,37 +76,40 @@ namespace WMFileManager.Tests
         [Fact]
         public void UnitsFileClassesTheDialogsUnitsOnce()
         {
-            WMPlotTPR.PanUnitsFolder = string.Empty;
-            Module1.LoadUserUnits();
-            int iUnits = WMPlotTPR.UserUnits.Count;
-            Module1.LoadUserUnits();
-            Assert.Equal(iUnits, WMPlotTPR.UserUnits.Count);
-            Assert.Equal(iUnits, WMPlotTPR.UserUnitClass.Count);
-
-            Assert.Equal((int)EDataImportType.Pressure, WMPlotTPR.GetCurveTypeUnit("kPag"));
-            Assert.Equal((int)EDataImportType.Temperature, WMPlotTPR.GetCurveTypeUnit("Degrees R"));
-            Assert.Equal((int)EDataImportType.Volume, WMPlotTPR.GetCurveTypeUnit("Gallons"));
-            Assert.Equal((int)EDataImportType.LASRateC3S, WMPlotTPR.GetCurveTypeUnit("MMscf / day"));
-            Assert.Equal((int)EDataImportType.Other, WMPlotTPR.GetCurveTypeUnit("API"));
-            // Every unit the Assign Units dialog offers is known.
-            UserSetUnits Dialog = new UserSetUnits();
-            foreach (string szBox in new string[] { "CBPressure", "CBTemperature", "CBVolume", "CBLiqRate" })
+            Ui.Run(delegate ()
             {
-                foreach (object Unit in ((ComboBox)Ui.Field(Dialog, szBox)).Items)
-                {
-                    if (Unit.ToString().Length > 0)
-                        Assert.NotEqual((int)EDataImportType.Other, WMPlotTPR.GetCurveTypeUnit(Unit.ToString()));
-                }
-            }
-            Dialog.Dispose();
+                WMPlotTPR.PanUnitsFolder = string.Empty;
+                Module1.LoadUserUnits();
+                int iUnits = WMPlotTPR.UserUnits.Count;
+                Module1.LoadUserUnits();
+                Assert.Equal(iUnits, WMPlotTPR.UserUnits.Count);
+                Assert.Equal(iUnits, WMPlotTPR.UserUnitClass.Count);
 
-            // With no units file every curve counts as Other.
-            WMPlotTPR.PanUnitsFolder = Ui.Folder;
-            Module1.LoadUserUnits();
-            Assert.Empty(WMPlotTPR.UserUnits);
-            Assert.Equal((int)EDataImportType.Other, WMPlotTPR.GetCurveTypeUnit("psia"));
-            WMPlotTPR.PanUnitsFolder = string.Empty;
-            Module1.LoadUserUnits();
+                Assert.Equal((int)EDataImportType.Pressure, WMPlotTPR.GetCurveTypeUnit("kPag"));
+                Assert.Equal((int)EDataImportType.Temperature, WMPlotTPR.GetCurveTypeUnit("Degrees R"));
+                Assert.Equal((int)EDataImportType.Volume, WMPlotTPR.GetCurveTypeUnit("Gallons"));
+                Assert.Equal((int)EDataImportType.LASRateC3S, WMPlotTPR.GetCurveTypeUnit("MMscf / day"));
+                Assert.Equal((int)EDataImportType.Other, WMPlotTPR.GetCurveTypeUnit("API"));
+                // Every unit the Assign Units dialog offers is known.
+                UserSetUnits Dialog = new UserSetUnits();
+                foreach (string szBox in new string[] { "CBPressure", "CBTemperature", "CBVolume", "CBLiqRate" })
+                {
+                    foreach (object Unit in ((ComboBox)Ui.Field(Dialog, szBox)).Items)
+                    {
+                        if (Unit.ToString().Length > 0)
+                            Assert.NotEqual((int)EDataImportType.Other, WMPlotTPR.GetCurveTypeUnit(Unit.ToString()));
+                    }
+                }
+                Dialog.Dispose();
+
+                // With no units file every curve counts as Other.
+                WMPlotTPR.PanUnitsFolder = Ui.Folder;
+                Module1.LoadUserUnits();
+                Assert.Empty(WMPlotTPR.UserUnits);
+                Assert.Equal((int)EDataImportType.Other, WMPlotTPR.GetCurveTypeUnit("psia"));
+                WMPlotTPR.PanUnitsFolder = string.Empty;
+                Module1.LoadUserUnits();
+            });
         }
 
         [Theory]
