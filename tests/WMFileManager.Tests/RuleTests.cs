@@ -15,32 +15,35 @@ namespace WMFileManager.Tests
         [Fact]
         public void LasHeaderCurvesAndValuesAreRead()
         {
-            string File = TestData.Station("read.las");
-            string szWell = null;
-            string[] CurveList = new string[200];
-            int iCurves = 0, iPoints = 0, iType = 0;
-            double[] Points = null, dTime = null;
-            ClassLAS Las = new ClassLAS();
+            Ui.Run(delegate ()
+            {
+                string File = TestData.Station("read.las");
+                string szWell = null;
+                string[] CurveList = new string[200];
+                int iCurves = 0, iPoints = 0, iType = 0;
+                double[] Points = null, dTime = null;
+                ClassLAS Las = new ClassLAS();
 
-            WMPlotTPR.CurveUnitNames.Clear();
-            Assert.True(Las.initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
-            Assert.Equal("A-1", szWell);
-            Assert.Equal(6, iCurves);
-            Assert.Equal(10, iPoints);
-            Assert.Equal("Quartzdyne Pressure", CurveList[1]);
-            Assert.Equal("KPA", WMPlotTPR.CurveUnitNames[1]);
+                WMPlotTPR.CurveUnitNames.Clear();
+                Assert.True(Las.initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
+                Assert.Equal("A-1", szWell);
+                Assert.Equal(6, iCurves);
+                Assert.Equal(10, iPoints);
+                Assert.Equal("Quartzdyne Pressure", CurveList[1]);
+                Assert.Equal("KPA", WMPlotTPR.CurveUnitNames[1]);
 
-            string szCurve = "Quartzdyne Pressure";
-            Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
-            Assert.Equal(20300, Points[3]);
-            Assert.Equal(180, dTime[3]);
+                string szCurve = "Quartzdyne Pressure";
+                Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                Assert.Equal(20300, Points[3]);
+                Assert.Equal(180, dTime[3]);
 
-            // A clock time in the time column is read as seconds.
-            File = TestData.Las("clock.las", new string[] { "TIME.HMS      : Time", "PRES.PSI      : Quartzdyne Pressure" }, new string[] { "01:30:15.5 3500", "01:30:16.5 3501" });
-            Assert.True(new ClassLAS().initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
-            Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
-            Assert.Equal(new double[] { 5415.5, 5416.5 }, dTime);
-            Assert.Equal(new double[] { 3500, 3501 }, Points);
+                // A clock time in the time column is read as seconds.
+                File = TestData.Las("clock.las", new string[] { "TIME.HMS      : Time", "PRES.PSI      : Quartzdyne Pressure" }, new string[] { "01:30:15.5 3500", "01:30:16.5 3501" });
+                Assert.True(new ClassLAS().initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
+                Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                Assert.Equal(new double[] { 5415.5, 5416.5 }, dTime);
+                Assert.Equal(new double[] { 3500, 3501 }, Points);
+            });
         }
 
         [Fact]
@@ -130,11 +133,14 @@ namespace WMFileManager.Tests
         [InlineData("API", 50, 50)]
         public void UnitsConvertToPlottingUnits(string szUnit, double dValue, double dPlotted)
         {
-            double[] dPoints = new double[] { dValue };
+            Ui.Run(delegate ()
+            {
+                double[] dPoints = new double[] { dValue };
 
-            Module1.LoadUserUnits();
-            Module1.ConvertToPSUnits(ref dPoints, ref szUnit, 1);
-            Assert.Equal(dPlotted, dPoints[0], 6);
+                Module1.LoadUserUnits();
+                Module1.ConvertToPSUnits(ref dPoints, ref szUnit, 1);
+                Assert.Equal(dPlotted, dPoints[0], 6);
+            });
         }
 
         [Fact]
