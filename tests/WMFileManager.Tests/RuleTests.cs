@@ -183,11 +183,13 @@ namespace WMFileManager.Tests
         {
             internal readonly GLines Chart;
             internal readonly Graphics g;
+            // Held, or the GC frees the bitmap under the Graphics that draws on it.
+            private readonly Bitmap Image = new Bitmap(600, 400);
 
             internal GLinesProbe()
             {
                 Chart = new GLines();
-                g = Graphics.FromImage(new Bitmap(600, 400));
+                g = Graphics.FromImage(Image);
             }
 
             internal GLinesProbe Draw()
