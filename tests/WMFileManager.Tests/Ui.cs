@@ -46,8 +46,8 @@ namespace WMFileManager.Tests
         internal static readonly List<string> Messages = new List<string>();
 
         /// <summary>
-        /// Runs a test's body on the one thread that owns every form, as the host's UI thread does;
-        /// under Mono even the window's statics must not be first touched from another thread.
+        /// Runs a test's body on the one thread that owns every form and the window's statics, as
+        /// the host's UI thread does.
         /// Message boxes are closed as they open and their texts kept in Messages. A body still
         /// running after a minute is failed; the import window's wait is ended first.
         /// </summary>
