@@ -795,10 +795,14 @@ namespace ObreVel
 			double dDiv = bDepth ? 1 : 3600;
 			int[] iTicks = GetTimeTicks();
 			int iLast = Math.Min(Poly.dx.Length - 1, Poly.FirstPoint + iTicks[iTicks.Length - 1]);
-			string szFormat = "F" + GetPrecScale((Poly.dx[iLast] - Poly.dx[Poly.FirstPoint]) / dDiv);
-			string szLabel;
+			string szFormat, szLabel;
 			float fX;
+			int iWidth;
 
+			// A file of no data rows has no times to label.
+			if (iLast < Poly.FirstPoint)
+				return;
+			szFormat = "F" + GetPrecScale((Poly.dx[iLast] - Poly.dx[Poly.FirstPoint]) / dDiv);
 			using (SolidBrush TimeBrush = new SolidBrush(Plot.TimeColor))
 			{
 				foreach (int iTick in iTicks)
@@ -806,8 +810,8 @@ namespace ObreVel
 					if (Poly.FirstPoint + iTick >= Poly.dx.Length)
 						continue;
 					szLabel = (Poly.dx[Poly.FirstPoint + iTick] / dDiv).ToString(szFormat);
-					fX = PointToX(iTick) - MeasureDisplayStringWidth(pg, szLabel, ChartFont) / 2;
-					fX = Math.Max(0, Math.Min((float)XWin.A3 - MeasureDisplayStringWidth(pg, szLabel, ChartFont), fX));
+					iWidth = MeasureDisplayStringWidth(pg, szLabel, ChartFont);
+					fX = Math.Max(0, Math.Min((float)XWin.A3 - iWidth, PointToX(iTick) - iWidth / 2));
 					pg.DrawString(szLabel, ChartFont, TimeBrush, fX, (float)XWin.A1 + 2);
 				}
 				pg.DrawString(bDepth ? "Depth" : "Hours", ChartFont, TimeBrush, (float)XWin.A3 + 3, (float)XWin.A1 + 2);
