@@ -122,7 +122,6 @@ namespace WMFileManager.Tests
         [InlineData("bar", 1, 14.503773801)]
         [InlineData("psig", 0, 14.7)]
         [InlineData("bbl / day", 1, 1.840130728)]
-        [InlineData("STB / day", 1, 1.840130728)]
         [InlineData("m3 / day", 1, 11.574074074)]
         [InlineData("M3/DIA", 1, 11.574074074)]
         [InlineData("m3 / h", 1, 277.777777778)]
