@@ -248,7 +248,7 @@ namespace ObreVel
 			{
 				Poly = (XLPoly)Polylist[i];
 				iPoint = Math.Max(Poly.FirstPoint, Math.Min(Poly.LastPoint - 1, GetPointAt(X)));
-				if (Poly.iGroup != iGroup || iPoint < 0)
+				if (Poly.iGroup != iGroup || iPoint >= Poly.dy.Length)
 					continue;
 				dDistance = Math.Abs(Poly.dy[iPoint] - dValue);
 				if (dDistance < dNearest)
