@@ -159,11 +159,14 @@ namespace ObreVel
 		}
 
 		/// <summary>
-		/// Paints the last chart again as it stands.
+		/// Paints the last chart again as it stands, and scales the marker's band again so that
+		/// ShowRevPoint draws the marker where the mouse left it.
 		/// </summary>
 		public void RePaintObjects(Graphics pg, int Width, int Height)
 		{
 			ReDrawObjects(pg, Width, Height, 0, GPlotType.Monitor);
+			if (PMouse != null)
+				ScaleGroup(((XLPoly)PMouse).iGroup, Width, Height, GPlotType.Monitor, iLastScaleArea);
 		}
 
 		/// <summary>
@@ -242,6 +245,7 @@ namespace ObreVel
 
 			if (iGroup < 1)
 				return;
+			RemoveShownRevPoint();
 			ScaleGroup(iGroup, Width, Height, GPlotType.Monitor, iLastScaleArea);
 			dValue = getMarkerY(Y);
 			for (i = 0; i < Polylist.Count; i++)
@@ -275,6 +279,7 @@ namespace ObreVel
 			ScaleGroup(iGroup, Width, Height, GPlotType.Monitor, iLastScaleArea);
 			if (iCurrentLineView >= Polylist.Count || ((XLPoly)Polylist[iCurrentLineView]).iGroup != iGroup)
 			{
+				RemoveShownRevPoint();
 				for (i = 0; i < Polylist.Count; i++)
 				{
 					if (((XLPoly)Polylist[i]).iGroup == iGroup)
@@ -300,6 +305,7 @@ namespace ObreVel
 			if (iCurrentLineView >= Polylist.Count)
 				iCurrentLineView = 0;
 			iGroup = ((XLPoly)Polylist[iCurrentLineView]).iGroup;
+			RemoveShownRevPoint();
 			iLastLineView = iCurrentLineView;
 			do
 			{
@@ -405,6 +411,18 @@ namespace ObreVel
 			SetChartDrawn(false);
 		}
 
+		/// <summary>
+		/// Erases the marker where DrawRevPoint last drew it and forgets it, before its curve or band
+		/// changes: ShowRevPoint would erase it at the new curve's place and miss.
+		/// </summary>
+		private void RemoveShownRevPoint()
+		{
+			if (lLastRevPointXIndex < 0)
+				return;
+			RemoveRevPoint(iLastRevX, iLastRevY, iLastRevWidth);
+			lLastRevPointXIndex = -1;
+		}
+
 		private static int GetNumberGroups()
 		{
 			int iGroups = 0;
@@ -433,11 +451,11 @@ namespace ObreVel
 		}
 
 		/// <summary>
-		/// The point under the panel's X, as getXIndex reads it, but not limited to the data.
+		/// The point drawn nearest the panel's X (PointToX's inverse), not limited to the data.
 		/// </summary>
 		private static int GetPointAt(double X)
 		{
-			return (int)(XWin.S2 + (X - XWin.A2) / XWin.V3 * XWin.V2) + ((XLPoly)Polylist[0]).FirstPoint;
+			return (int)Math.Round(XWin.S2 + (X - XWin.A2) / XWin.V3 * XWin.V2) - 1 + ((XLPoly)Polylist[0]).FirstPoint;
 		}
 
 		/// <summary>
@@ -612,9 +630,12 @@ namespace ObreVel
 			return (float)(XWin.A0 + (XWin.S0 - dValue) / XWin.V0 * XWin.V1);
 		}
 
+		/// <summary>
+		/// Shown point iPoint stands at index iPoint + 1, as DrawRevPoint places the marker.
+		/// </summary>
 		private static float PointToX(int iPoint)
 		{
-			return (float)(XWin.A2 + (iPoint - XWin.S2) / XWin.V2 * XWin.V3);
+			return (float)(XWin.A2 + (iPoint + 1 - XWin.S2) / XWin.V2 * XWin.V3);
 		}
 
 		/// <summary>
@@ -638,17 +659,18 @@ namespace ObreVel
 
 		/// <summary>
 		/// The shown points, relative to FirstPoint, at which the time labels and vertical grid
-		/// lines stand: about one every 90 pixels.
+		/// lines stand: every iStep points, so that about 90 pixels or more lie between two.
 		/// </summary>
 		private static int[] GetTimeTicks()
 		{
 			XLPoly Poly = (XLPoly)Polylist[0];
-			int iPoints = Poly.LastPoint - Poly.FirstPoint;
-			int iTicks = Math.Max(1, Math.Min(iPoints - 1, (int)(XWin.V3 / 90)));
-			int[] iTick = new int[iTicks + 1];
+			int iLast = Math.Max(0, Poly.LastPoint - Poly.FirstPoint - 1);
+			int iTicks = Math.Max(1, (int)(XWin.V3 / 90));
+			int iStep = Math.Max(1, (iLast + iTicks - 1) / iTicks);
+			int[] iTick = new int[iLast / iStep + 1];
 
-			for (int i = 0; i <= iTicks; i++)
-				iTick[i] = (int)((long)Math.Max(0, iPoints - 1) * i / iTicks);
+			for (int i = 0; i < iTick.Length; i++)
+				iTick[i] = i * iStep;
 			return iTick;
 		}
 

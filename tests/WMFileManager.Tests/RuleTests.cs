@@ -183,7 +183,7 @@ namespace WMFileManager.Tests
             internal readonly GLines Chart;
             internal readonly Graphics g;
             // Held, or the GC frees the bitmap under the Graphics that draws on it.
-            private readonly Bitmap Image = new Bitmap(600, 400);
+            internal readonly Bitmap Image = new Bitmap(600, 400);
 
             internal GLinesProbe()
             {
@@ -246,9 +246,17 @@ namespace WMFileManager.Tests
 
                 Probe.Chart.SetGroupNumber(Probe.g, Top.Top + 10, 600, 400);
                 double dTopValue = Probe.Chart.getMarkerY(Top.Top + 10);
-                Assert.True(Probe.Chart.ZoomWindow(Probe.g, 600, 400, Top.Left + 100, Top.Top + 10, Top.Left + 300, Top.Bottom - 10));
+                // The zoom shows the points drawn nearest its edges; with a Left of -2 the marker's X
+                // is where its point is drawn.
+                Probe.Chart.ShowRevPoint(3, 3, -2, 0, 600, 400);
+                int X1 = GLines.iLastRevX + 3;
+                Probe.Chart.ShowRevPoint(6, 6, -2, 0, 600, 400);
+                int X2 = GLines.iLastRevX + 3;
+                Probe.Chart.ShowRevPoint(-1, -1, -2, 0, 600, 400);
+                Assert.True(Probe.Chart.ZoomWindow(Probe.g, 600, 400, X1, Top.Top + 10, X2, Top.Bottom - 10));
                 XLPoly Poly = (XLPoly)GLines.Polylist[2];
-                Assert.True(Poly.FirstPoint > 0 && Poly.LastPoint < 10);
+                Assert.Equal(3, Poly.FirstPoint);
+                Assert.Equal(7, Poly.LastPoint);
                 Assert.True(GLines.dG1High < dHigh);
                 Assert.Equal(dTopValue, GLines.dG1High, 6);
                 int iPoints = Poly.LastPoint - Poly.FirstPoint;
@@ -322,6 +330,43 @@ namespace WMFileManager.Tests
                 Assert.Equal(1, Probe.Chart.iCurrentLineView);
                 Probe.Chart.SetNextLineMarker();
                 Assert.Equal(0, Probe.Chart.iCurrentLineView);
+            });
+        }
+
+        [Fact]
+        public void MarkerSitsOnItsPointAndGoesBeforeItsCurveOrBandChanges()
+        {
+            Ui.Run(delegate ()
+            {
+                GLinesProbe Probe = new GLinesProbe();
+                GLines.Plot.TemperatureColor1 = Color.Red;
+                Probe.Draw();
+                Rectangle Top = Probe.Band(0), Bottom = Probe.Band(1);
+                bool bOnCurve = false;
+
+                // A Left of -2 and a Top of -4 put the marker's centre on its point's pixel, which
+                // the drawn curve passes through.
+                Probe.Chart.SetGroupNumber(Probe.g, Bottom.Top + 20, 600, 400);
+                Assert.Equal(4, Probe.Chart.ShowRevPoint(4, 4, -2, -4, 600, 400));
+                for (int x = -1; x <= 1; x++)
+                    for (int y = -1; y <= 1; y++)
+                        bOnCurve |= Probe.Image.GetPixel(GLines.iLastRevX + x, GLines.iLastRevY + y).ToArgb() == Color.Red.ToArgb();
+                Assert.True(bOnCurve);
+
+                // The shown marker is XORed away where it was drawn when Escape takes the next
+                // curve and when the mouse enters another band.
+                Probe.Chart.SetGroupNumber(Probe.g, Top.Top + 20, 600, 400);
+                Probe.Chart.ShowRevPoint(6, 6, 100, 100, 600, 400);
+                Point Shown = new Point(GLines.iLastRevX, GLines.iLastRevY);
+                Color Inverted = Ui.ScreenAt(Shown);
+                Probe.Chart.SetNextLineMarker();
+                Probe.Chart.ShowRevPoint(6, 6, 100, 100, 600, 400);
+                Assert.NotEqual(Inverted, Ui.ScreenAt(Shown));
+                Shown = new Point(GLines.iLastRevX, GLines.iLastRevY);
+                Inverted = Ui.ScreenAt(Shown);
+                Probe.Chart.SetGroupNumber(Probe.g, Bottom.Top + 20, 600, 400);
+                Assert.Equal(-1, Probe.Chart.ShowRevPoint(-1, -1, 100, 100, 600, 400));
+                Assert.NotEqual(Inverted, Ui.ScreenAt(Shown));
             });
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -166,6 +167,19 @@ namespace WMFileManager.Tests
             catch (TargetInvocationException e)
             {
                 throw e.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// The screen's pixel at P, where the chart's marker is XORed.
+        /// </summary>
+        internal static Color ScreenAt(Point P)
+        {
+            using (Bitmap Pixel = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(Pixel))
+            {
+                g.CopyFromScreen(P, Point.Empty, new Size(1, 1));
+                return Pixel.GetPixel(0, 0);
             }
         }
 
