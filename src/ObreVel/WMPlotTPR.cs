@@ -1308,7 +1308,6 @@ namespace ObreVel
             // 
             panel4.BackColor = System.Drawing.SystemColors.Window;
             panel4.BorderStyle = BorderStyle.Fixed3D;
-            panel4.ContextMenuStrip = contextMenuStrip1;
             panel4.Controls.Add(toolStrip1);
             panel4.Dock = DockStyle.Fill;
             panel4.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -1846,12 +1845,13 @@ namespace ObreVel
                     }
                 }
             }
-            // The chart is repainted first, and the marker is redrawn over it from the last stored
-            // indices.
-            GLGraph.RePaintObjects(e.Graphics, panel4.Width, panel4.Height - toolStrip1.Height);
+            // The marker is erased, the chart is repainted, and the marker is redrawn over it from
+            // the last stored indices: a repaint that covers the marker leaves none to erase later.
             Size SystemBorder, tempVar2;
             tempVar2 = SystemInformation.Border3DSize;
             SystemBorder = SystemInformation.Border3DSize;
+            GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemBorder.Width * 2, Top + SystemInformation.CaptionHeight + tempVar2.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            GLGraph.RePaintObjects(e.Graphics, panel4.Width, panel4.Height - toolStrip1.Height);
             lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + SystemBorder.Width * 2, Top + SystemInformation.CaptionHeight + tempVar2.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
@@ -2205,6 +2205,9 @@ namespace ObreVel
 
             }
 
+            // The chart's menu opens on a right-button release that drew no zoom band.
+            if (e.Button == MouseButtons.Right && !ZoomedWin.haveRect)
+                contextMenuStrip1.Show(panel4, e.Location);
             // All drag state is cleared on every button release, zoomed or not.
             ZoomedWin.mouseDown = false;
             ZoomedWin.mouseMoving = false;

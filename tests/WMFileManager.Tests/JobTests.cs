@@ -179,6 +179,17 @@ namespace WMFileManager.Tests
                 Assert.Equal(szTime.Substring(0, Math.Min(8, szTime.Length)), Get<ToolStripTextBox>(Window, "TBTime").Text);
                 Assert.NotEqual(string.Empty, Get<ToolStripTextBox>(Window, "TBValue").Text);
 
+                // A repaint draws the marker again where it was, and the next move erases it there.
+                Point Shown = new Point(GLines.iLastRevX, GLines.iLastRevY);
+                Color Inverted = Ui.ScreenAt(Shown);
+                using (Bitmap Image = new Bitmap(800, 600))
+                using (Graphics g = Graphics.FromImage(Image))
+                    Ui.Call(Window, "panel4_Paint", null, new PaintEventArgs(g, new Rectangle(0, 0, 800, 600)));
+                Assert.Equal(Inverted, Ui.ScreenAt(Shown));
+                Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, x + 60, Pressure.Top + 20, 0));
+                Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, x + 60, Pressure.Top + 20, 0));
+                Assert.NotEqual(Inverted, Ui.ScreenAt(Shown));
+
                 // Escape moves the marker to the band's other curve.
                 Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, x, Volume.Top + 20, 0));
                 int iCurve = Chart.iCurrentLineView;
@@ -186,14 +197,20 @@ namespace WMFileManager.Tests
                 Assert.NotEqual(iCurve, Chart.iCurrentLineView);
                 Assert.Equal(3, ((XLPoly)GLines.Polylist[Chart.iCurrentLineView]).iGroup);
 
-                // A right-drag zooms into the pressure band; UnZoom on the chart's menu restores it.
+                // A right-drag zooms into the pressure band with no menu; a right click opens the chart's
+                // menu, and its UnZoom restores the chart.
                 Ui.Call(Window, "panel4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
                 Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.Right, 0, Pressure.Left + 200, Pressure.Bottom - 10, 0));
                 Ui.Call(Window, "panel4_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 200, Pressure.Bottom - 10, 0));
                 Assert.True(GLines.bZoomed);
                 Assert.True(Get<ToolStripButton>(Window, "TBZoomOut").Enabled);
                 Assert.True(((XLPoly)GLines.Polylist[0]).LastPoint < 10);
-                Get<Panel>(Window, "panel4").ContextMenuStrip.Items[2].PerformClick();
+                ContextMenuStrip Menu = Get<ContextMenuStrip>(Window, "contextMenuStrip1");
+                Assert.False(Menu.Visible);
+                Ui.Call(Window, "panel4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
+                Ui.Call(Window, "panel4_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
+                Assert.True(Menu.Visible);
+                Menu.Items[2].PerformClick();
                 Assert.False(GLines.bZoomed);
                 Assert.Equal(10, ((XLPoly)GLines.Polylist[0]).LastPoint);
                 Window.Dispose();
