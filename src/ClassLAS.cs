@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using ObreVel;
 /// <summary>
@@ -171,9 +172,8 @@ class ClassLAS : IDisposable
     {
         double dVariable;
         sBuf = GetStringValue(sBuf, iOffset, iTrim);
-        // The conversion uses the current culture, so a comma-decimal locale reads "2.0"
-        // differently.
-        dVariable = System.Convert.ToDouble(sBuf);
+        // LAS numbers use a '.' decimal point, whatever the culture.
+        dVariable = System.Convert.ToDouble(sBuf, CultureInfo.InvariantCulture);
         return dVariable;
     }
 
@@ -324,16 +324,16 @@ class ClassLAS : IDisposable
                 szHours = szValue.Substring(0, 2);
                 szMinutes = szValue.Substring(3, 2);
                 szSeconds = szValue.Substring(6);
-                dValue = System.Convert.ToDouble(szHours) * 60.0 * 60.0 + System.Convert.ToDouble(szMinutes) * 60.0 + System.Convert.ToDouble(szSeconds);
+                dValue = System.Convert.ToDouble(szHours, CultureInfo.InvariantCulture) * 60.0 * 60.0 + System.Convert.ToDouble(szMinutes, CultureInfo.InvariantCulture) * 60.0 + System.Convert.ToDouble(szSeconds, CultureInfo.InvariantCulture);
             }
             else
             {
-                dValue = System.Convert.ToDouble(szValue);
+                dValue = System.Convert.ToDouble(szValue, CultureInfo.InvariantCulture);
             }
         }
         else
         {
-            dValue = System.Convert.ToDouble(szValue);
+            dValue = System.Convert.ToDouble(szValue, CultureInfo.InvariantCulture);
         }
 
         return dValue;
@@ -355,7 +355,7 @@ class ClassLAS : IDisposable
 
             int iSpace;
 
-            System.IO.StreamReader fpLAS;
+            System.IO.StreamReader fpLAS = null;
 
             char cChar;
 
@@ -383,6 +383,10 @@ class ClassLAS : IDisposable
 
             lNoOfPoints = 0;
             lNoOfDataPoints = 0;
+            // Each pass counts the file's curves, parameters and log names from the start.
+            iNumberOfCurves = 0;
+            iNumberOfParams = 0;
+            iNumberOfLogNames = 0;
 
             try
             {
@@ -484,6 +488,9 @@ class ClassLAS : IDisposable
                             szBuf = szBuf.Substring(2).Trim();
                             if (bWrap == true)
                             {
+                                // A marker with nothing after it: the next line follows on.
+                                if (szBuf.Length == 0)
+                                    szBuf = fpLAS.ReadLine().Trim();
                                 cChar = Convert.ToChar(szBuf.Substring(0, 1).Trim());
                                 cChar = char.ToUpper(cChar);
                                 while (cChar >= 'A' && cChar <= 'Z')
@@ -659,7 +666,7 @@ class ClassLAS : IDisposable
                             }
                             else
                             {
-                                CurveUnits[iCurve] = sUnits.Substring(iPos + 1, 4).Trim();
+                                CurveUnits[iCurve] = sUnits.Substring(0, 4).Trim();
                             }
                             //
                             // need to check the Units to see if we need to change this to tvd
@@ -733,6 +740,8 @@ class ClassLAS : IDisposable
             }
             catch (Exception e)
             {
+                if (fpLAS != null)
+                    fpLAS.Close();
                 System.Windows.Forms.MessageBox.Show(e.Message.ToString());
             }
 
@@ -753,7 +762,7 @@ class ClassLAS : IDisposable
 
             int iPos;
 
-            System.IO.StreamReader fpLAS;
+            System.IO.StreamReader fpLAS = null;
             string szFileName = null;
 
             string szTime = null;
@@ -787,6 +796,9 @@ class ClassLAS : IDisposable
             iCtr1 = 0;
             iTimePosition = -1;
             iDepthPosition = -1;
+            iNumberOfCurves = 0;
+            iNumberOfParams = 0;
+            iNumberOfLogNames = 0;
 
             try
             {
@@ -876,6 +888,8 @@ class ClassLAS : IDisposable
                             szBuf = szBuf.Substring(2).Trim();
                             if (bWrap == true)
                             {
+                                if (szBuf.Length == 0)
+                                    szBuf = fpLAS.ReadLine().Trim();
                                 cChar = Convert.ToChar(szBuf.Substring(0, 1));
                                 cChar = char.ToUpper(cChar);
                                 while (cChar >= 'A' && cChar <= 'Z')
@@ -963,8 +977,8 @@ class ClassLAS : IDisposable
                                     for (iPos = 1; iPos < iCtr; ++iPos)
                                     {
                                         // In wrapped mode, the continuation lines are appended to
-                                        // this one to form a single record line.
-                                        szBuf = szBuf + fpLAS.ReadLine();
+                                        // this one, a space apart, to form a single record line.
+                                        szBuf = szBuf + " " + fpLAS.ReadLine();
                                     }
                                 }
 
@@ -1031,10 +1045,11 @@ class ClassLAS : IDisposable
                         }
                         else
                         {
-                            CurveUnits[iNumberOfCurves] = sUnits.Substring(iPos + 1, 4).Trim();
+                            CurveUnits[iNumberOfCurves] = sUnits.Substring(0, 4).Trim();
                         }
 
-                        szData = GetStringValue(szBuf, 0, 10);
+                        // The value field starts at column 10, or at the colon of a shorter line.
+                        szData = GetStringValue(szBuf, 0, Math.Min(10, szBuf.IndexOf(":") - 1));
                         CurveDescription[iNumberOfCurves] = GetStringDescript(szBuf);
                         if (iCurveNo < 0)
                         {
@@ -1064,6 +1079,8 @@ class ClassLAS : IDisposable
             }
             catch (Exception e)
             {
+                if (fpLAS != null)
+                    fpLAS.Close();
                 System.Windows.Forms.MessageBox.Show(e.Message.ToString());
             }
 

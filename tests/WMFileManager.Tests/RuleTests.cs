@@ -32,17 +32,43 @@ namespace WMFileManager.Tests
                 Assert.Equal("Quartzdyne Pressure", CurveList[1]);
                 Assert.Equal("KPA", WMPlotTPR.CurveUnitNames[1]);
 
+                // The reader that counted the header reads one curve, then another.
                 string szCurve = "Quartzdyne Pressure";
-                Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                Assert.True(Las.GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
                 Assert.Equal(20300, Points[3]);
                 Assert.Equal(180, dTime[3]);
+                szCurve = "Quartzdyne Temperature";
+                Assert.True(Las.GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                Assert.Equal(103, Points[3]);
+                szCurve = "Quartzdyne Pressure";
 
-                // A clock time in the time column is read as seconds.
+                // A clock time in the time column is read as seconds, in a comma-decimal culture too.
                 File = TestData.Las("clock.las", new string[] { "TIME.HMS      : Time", "PRES.PSI      : Quartzdyne Pressure" }, new string[] { "01:30:15.5 3500", "01:30:16.5 3501" });
-                Assert.True(new ClassLAS().initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
-                Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                System.Globalization.CultureInfo Culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Assert.True(new ClassLAS().initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
+                    Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = Culture;
+                }
                 Assert.Equal(new double[] { 5415.5, 5416.5 }, dTime);
                 Assert.Equal(new double[] { 3500, 3501 }, Points);
+
+                // Compact curve lines, and a wrapped file with nothing after its "~A" marker.
+                File = TestData.Las("compact.las", new string[] { "TIME.S : Time", "PRES.PSI : Quartzdyne Pressure" }, new string[] { "0 3500", "1 3501" });
+                Assert.True(new ClassLAS().initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
+                Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                Assert.Equal(new double[] { 3500, 3501 }, Points);
+                File = Ui.WriteFile("wrapped.las", TestData.Header.Replace("  NO :", " YES :") + " TIME.S        : Time\n PRES.PSI      : Quartzdyne Pressure\n~A\n0\n3500\n1\n3501\n2\n3502\n");
+                Assert.True(new ClassLAS().initLAS(ref File, ref szWell, ref CurveList, ref iCurves, ref iPoints));
+                Assert.True(new ClassLAS().GetLASCurve(ref File, ref szCurve, ref Points, ref dTime, ref iType));
+                Assert.Equal(2, dTime[dTime.Length - 1]);
+                Assert.Equal(3502, Points[Points.Length - 1]);
+                Assert.Empty(Ui.Messages);
             });
         }
 
