@@ -1322,7 +1322,7 @@ internal partial class Module1
 						// are not symmetric, so digits 30 and 60 are left as they are.
 						if (sign < 1)
 						{
-							double factor = pow(10.0, exponent + 1.0);
+							double factor = pow(10.0, 1.0 - exponent);
 							double scale = pow(10.0, exponent);
 							double digits = (int)(factor * rounded);
 							if (digits > 30.0 && digits < 40.0)
