@@ -80,8 +80,7 @@ namespace ObreVel
         /// <summary>
         /// Shows the plot window, waits for its import to finish, and returns the number of curve
         /// list items. StrList and iColumnSelected[0] are filled in two passes: first pressure,
-        /// temperature, other and unknown types, then rate, volume and unknown types. A type in
-        /// none of those five sets is added in both passes.
+        /// temperature, other and unknown types, then rate and volume types.
         /// </summary>
         public int ShowWMPlotTPR(ref string File, ref string szWell, ref string szDataRun, ref string[] StrList, ref int[][] iColumnSelected, ref string szDepthUnit)
         {
@@ -152,7 +151,7 @@ namespace ObreVel
                                 if (iCtr1 == 0 && (iCType == EDataImportType.LASRateC3S || iCType == EDataImportType.Volume))
                                     continue;
 
-                                if (iCtr1 == 1 && ( iCType == EDataImportType.Pressure || iCType == EDataImportType.Temperature || iCType == EDataImportType.Other))
+                                if (iCtr1 == 1 && iCType != EDataImportType.LASRateC3S && iCType != EDataImportType.Volume)
                                     continue;
                                     
                                 // add into the array

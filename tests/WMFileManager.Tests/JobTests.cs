@@ -68,6 +68,20 @@ namespace WMFileManager.Tests
                 Assert.Equal(new string[] { "Quartzdyne Pressure", "Quartzdyne Temperature", "Pretest Volume", "Pump Flow Rate" }, new ArraySegment<string>(StrList, 0, 4));
                 Assert.Equal(new int[] { 1, 1, 1, 1 }, iSelected[0]);
                 Assert.Empty(Ui.Messages);
+
+                // A unit of a kind the five do not name is listed once, in the first pass.
+                WMPlotTPR.PanUnitsFolder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Ui.Folder, "units")).FullName;
+                System.IO.File.WriteAllText(System.IO.Path.Combine(WMPlotTPR.PanUnitsFolder, "UserUnits.txt"), "KPA:KPAA,6\nDEGC:CELCIUS,3\nCC:CC,4\nBBL/D:BBL/DAY,5\n");
+                try
+                {
+                    Ui.When<WMPlotTPR>(w => Ui.Click(w, "BTImport_Click"));
+                    iCount = ShowWMPlotTPR(ref File, "ft", out szWell, out szRun, out StrList, out iSelected);
+                }
+                finally
+                {
+                    WMPlotTPR.PanUnitsFolder = string.Empty;
+                }
+                Assert.Equal(new string[] { "Quartzdyne Pressure", "Quartzdyne Temperature", "Pretest Volume", "Pump Flow Rate" }, new ArraySegment<string>(StrList, 0, iCount));
             });
         }
 
