@@ -40,11 +40,11 @@ namespace ObreVel
                 this.SetGridData(new string[0], new string[0][]);
                 return;
             }
-            // lCols counts the tabs of the first row, lRows the rows after it.
+            // lCols counts the most tabs of a row, lRows the rows with the first one.
             this.GetNumberOfRowsColumnsFromStringData(szText, &lCols, &lRows);
             szLines = szText.Replace("\r", "").TrimStart('\n').Split('\n');
-            szRows = new string[lRows][];
-            for (int iRow = 0; iRow < lRows; iRow++)
+            szRows = new string[Math.Max(lRows - 1, 0)][];
+            for (int iRow = 0; iRow < szRows.Length; iRow++)
                 szRows[iRow] = SplitRow(szLines[iRow + 1], lCols + 1);
             this.SetGridData(SplitRow(szLines[0], lCols + 1), szRows);
         }

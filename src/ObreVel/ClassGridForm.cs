@@ -58,7 +58,8 @@ namespace ObreVel
 
 
         /// <summary>
-        /// Both counts are zeroed first, so empty or one-character input leaves them at 0. Both
+        /// Counts the rows of str, the first one included, and the most tabs a row holds. Both
+        /// counts are zeroed first, so empty or one-character input leaves them at 0. Both
         /// pointers must be writable.
         /// </summary>
         private unsafe void GetNumberOfRowsColumnsFromStringData(string str, int* lCols, int* lRows)
@@ -85,9 +86,14 @@ namespace ObreVel
                 temp = str.Substring(0, k);
                 str = str.Substring(k + 1);
             }
+            else if (str.Length > 1)
+            {
+                temp = str;
+                str = string.Empty;
+            }
 
-            // A remainder of one character, such as a trailing "\r", does not count as a row.
-            while (str.Length > 1)
+            // temp holds the row being counted.
+            while (temp != null)
             {
                 lCol = 1;
 
@@ -99,11 +105,9 @@ namespace ObreVel
                         temp2 = temp.Substring(0, k);
 
                         temp = temp.Substring(k + 1);
-                        if (lCol >= *lCols)
-                        {
+                        if (lCol > *lCols)
                             *lCols += 1;
-                            lCol += 1;
-                        }
+                        lCol += 1;
                     }
                     else
                     {
@@ -112,15 +116,22 @@ namespace ObreVel
                 }
 
                 *lRows += 1;
-                k = str.IndexOf("\n");
-                if (k >= 0)
+                temp = null;
+                // A remainder of one character, such as a trailing "\r", does not count as a row.
+                if (str.Length > 1)
                 {
-                    temp = str.Substring(0, k);
-                    str = str.Substring(k + 1);
-                }
-                else
-                {
-                    break;
+                    k = str.IndexOf("\n");
+                    if (k >= 0)
+                    {
+                        temp = str.Substring(0, k);
+                        str = str.Substring(k + 1);
+                    }
+                    else
+                    {
+                        // the last row, with no newline after it
+                        temp = str;
+                        str = string.Empty;
+                    }
                 }
             }
 

@@ -401,6 +401,22 @@ namespace WMFileManager.Tests
                 Assert.Equal(new string[] { "Time", "Pressure", "Temperature" }, szHeaders);
                 Assert.Equal(3, iRows);
                 Assert.Equal("3502", szCell);
+
+                // A wider last row with no newline after it keeps every cell; one line is a header.
+                string[][] Cases = { new string[] { "Time\tPressure\tTemperature\n0\t3500\t210\n1\t3501\t211\t9", "2", "9" }, new string[] { "Pressure\t3500", "0", "3500" } };
+                foreach (string[] Case in Cases)
+                {
+                    Clipboard.SetText(Case[0]);
+                    Ui.When<ClassGridForm>(delegate (ClassGridForm Grid)
+                    {
+                        iRows = Grid.dataGridView1.RowCount;
+                        szCell = iRows > 0 ? (string)Grid.dataGridView1.Rows[1].Cells[3].Value : Grid.dataGridView1.Columns[1].HeaderText;
+                        Ui.Click(Grid, "BTClose_Click");
+                    });
+                    new CWMFileManager().ShowWMCBData();
+                    Assert.Equal(Case[1], iRows.ToString());
+                    Assert.Equal(Case[2], szCell);
+                }
             });
         }
 
