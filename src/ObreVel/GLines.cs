@@ -158,9 +158,9 @@ namespace ObreVel
 				Plot.PressureWidth3 = Convert.ToInt32((string)cp.get_UserSetting("PressureWidth3"));
 				Plot.PressureWidth4 = Convert.ToInt32((string)cp.get_UserSetting("PressureWidth4"));
 				Plot.TemperatureWidth1 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth1"));
-				Plot.TemperatureWidth1 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth1"));
-				Plot.TemperatureWidth1 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth1"));
-				Plot.TemperatureWidth1 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth1"));
+				Plot.TemperatureWidth2 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth2"));
+				Plot.TemperatureWidth3 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth3"));
+				Plot.TemperatureWidth4 = Convert.ToInt32((string)cp.get_UserSetting("TemperatureWidth4"));
 				Plot.VolumeWidth1 = Convert.ToInt32((string)cp.get_UserSetting("VolumeWidth1"));
 				Plot.VertGridWidth  = Convert.ToInt32((string)cp.get_UserSetting("VertGridWidth"));
 				Plot.HorzGridWidth  = Convert.ToInt32((string)cp.get_UserSetting("HorzGridWidth"));
@@ -429,13 +429,17 @@ namespace ObreVel
 						this.PrintAPage); 
 					docToPrint.Print(); 
 				} 
-				
-				if (printDialog1 != null)
-					printDialog1.Dispose();
 			}
 			catch (Exception e)
 			{
 				MessageBox.Show(e.ToString());
+			}
+			finally
+			{
+				if (printDialog1 != null)
+					printDialog1.Dispose();
+				if (docToPrint != null)
+					docToPrint.Dispose();
 			}
 		}
 
@@ -691,6 +695,7 @@ namespace ObreVel
 				region = pg.MeasureCharacterRanges(text, font, (RectangleF)rect, sf);
 
 				RectangleF bounds = region[0].GetBounds(pg);
+				region[0].Dispose();
 
 				width = (int)(bounds.Right + font.SizeInPoints / 2.0);
 

@@ -243,6 +243,7 @@ namespace WMFileManager.Tests
                     Get<Button>(Dialog, "BTPressure1").BackColor = Color.Red;
                     Get<ComboBox>(Dialog, "CBUnknownLType1").SelectedIndex = 2;
                     Get<CheckBox>(Dialog, "CBXVertGrid").Checked = false;
+                    Get<NumericUpDown>(Dialog, "UDTemperatureWidth2").Value = 3;
                     Ui.Click(Dialog, "BTOK_Click");
                 });
                 Ui.Click(Window, "TSPProperty_Click");
@@ -251,6 +252,7 @@ namespace WMFileManager.Tests
                 Assert.Equal(Color.Red.ToArgb(), GLines.Plot.PressureColor1.ToArgb());
                 Assert.Equal(DashStyle.Dash, GLines.Plot.UnKnownLType1);
                 Assert.False(GLines.Plot.bDrawVertGrid);
+                Assert.Equal(3, GLines.Plot.TemperatureWidth2);
                 Assert.Equal(Color.Black.ToArgb(), GLines.Plot.ScaleColor.ToArgb());
                 Assert.True(GLines.bIsChart());
                 Window.Dispose();
