@@ -174,8 +174,8 @@ namespace ObreVel
                     string ST;
                     
                     ST = (String)formSettings.get_UserSetting("FontStyle");
-                    // Only a single style name is recognised here. Any other string keeps Regular,
-                    // including the null that is saved for combined styles.
+                    // A single style name, or the enum names of combined styles. Any other string
+                    // keeps Regular.
                     if (String.Compare(ST, "Regular") == 0)
                         TempStyle = FontStyle.Regular;
                     else if (String.Compare(ST, "Bold") == 0)
@@ -186,6 +186,8 @@ namespace ObreVel
                         TempStyle = FontStyle.Strikeout;
                     else if (String.Compare(ST, "Underline") == 0)
                         TempStyle = FontStyle.Underline;
+                    else
+                        Enum.TryParse(ST, out TempStyle);
 
                     FSize = (float)Convert.ToDouble((String)formSettings.get_UserSetting("FontSize"));
 
@@ -254,7 +256,8 @@ namespace ObreVel
 
         /// <summary>
         /// This maps a stored style name to a FontStyle, with the same rules the constructor
-        /// applies inline. Unrecognised names and null both give Regular.
+        /// applies inline. Combined styles are read from their enum names; unrecognised names
+        /// and null both give Regular.
         /// </summary>
         public static FontStyle GetFontStyle(String sStyle)
         {
@@ -271,7 +274,7 @@ namespace ObreVel
             else if (String.Compare(sStyle, "Underline") == 0)
                 FS = FontStyle.Underline;
             else
-                FS = FontStyle.Regular;
+                Enum.TryParse(sStyle, out FS);
 
             return FS;
         }
@@ -548,8 +551,8 @@ namespace ObreVel
             formSettings.set_UserSetting("FontSize", FSize.ToString());
 
             TempStyle = TBFont.Font.Style;
-            // Only single styles get a name. For combined flags TempSTyle stays null, and that
-            // null is stored as the FontStyle value.
+            // Single styles get their name; combined flags are stored by their enum names, such
+            // as "Bold, Italic".
             switch (TempStyle)
             {
                 case FontStyle.Regular:
@@ -584,6 +587,8 @@ namespace ObreVel
                     TempSTyle = "Strikeout";
                     break;
             }
+            if (TempSTyle == null)
+                TempSTyle = TempStyle.ToString();
             formSettings.set_UserSetting("FontStyle", TempSTyle);
         }
         private void InitializeComponent()
@@ -1604,9 +1609,10 @@ namespace ObreVel
             this.Cursor = Cursors.WaitCursor;
             Application.DoEvents();
 
-            // A temporary PlotObjects gathers the selections. CopyPlot then pushes them into the
-            // shared GLines.Plot before the temporary is disposed.
+            // A temporary PlotObjects takes the shared GLines.Plot and the selections over it.
+            // CopyPlot then pushes them into GLines.Plot before the temporary is disposed.
             P = new PlotObjects();
+            CopyPlot(GLines.Plot, P);
             SetUserSelectedToPlotTypes(P);
             CopyPlot(P, GLines.Plot);
             if (P != null) P.Dispose();
