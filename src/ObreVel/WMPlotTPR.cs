@@ -1840,7 +1840,7 @@ namespace ObreVel
                     {
                         cursor = panel4.Cursor;
                         p = Cursor.Position;
-                        if (p.X <= Height - toolStrip1.Height)
+                        if (p.Y <= Height - toolStrip1.Height)
                             bOne = true;
                     }
                 }
@@ -1883,6 +1883,7 @@ namespace ObreVel
             }
 
             GLGraph.ReDrawObjects(g, panel4.Width, panel4.Height - toolStrip1.Height, 0, GPlotType.Monitor);
+            g.Dispose();
             if (bContext)
             {
                 Cursor cursor = panel4.Cursor;
@@ -1935,6 +1936,7 @@ namespace ObreVel
             Size tempVar = SystemInformation.Border3DSize;
             SystemBorder = SystemInformation.Border3DSize;
             GLGraph.MouseDown(g, e.X, e.Y, Left + panel4.Left + tempVar.Width * 2, Top + SystemInformation.CaptionHeight + SystemBorder.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            g.Dispose();
         }
 
         private void printHardcopyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2087,8 +2089,9 @@ namespace ObreVel
                 if (GLines.bIsChart() && ZoomedWin.mouseDown)
                 {
                     // The band starts only after more than 5 px of movement, so a plain right
-                    // click still reaches the context menu without zooming.
-                    if (Math.Abs(ZoomedWin.XDown - e.X) > 5 || Math.Abs(ZoomedWin.YDown - e.Y) > 5)
+                    // click still reaches the context menu without zooming. The anchor is in
+                    // screen coordinates, as panel4_MouseDown set it.
+                    if (Math.Abs(ZoomedWin.XDown - Left - panel4.Left - e.X) > 5 || Math.Abs(ZoomedWin.YDown - Top - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Width - e.Y) > 5)
                     {
                         P1.X = e.X + Left + panel4.Left;
                         tempVar4 = SystemInformation.Border3DSize;
@@ -2148,7 +2151,8 @@ namespace ObreVel
                 }
 
             }
-
+            if (g != null)
+                g.Dispose();
         }
 
         private void panel4_MouseUp(object sender, MouseEventArgs e)
@@ -2189,6 +2193,7 @@ namespace ObreVel
                 Size tempVar4 = SystemInformation.Border3DSize;
                 lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar4.Width * 2, Top + SystemInformation.CaptionHeight + tempVar3.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                 bool bZoomed = GLGraph.ZoomWindow(g, panel4.Width, panel4.Height - toolStrip1.Height, ieY, Y1, iieY, Y2);
+                g.Dispose();
                 if (bZoomed)
                 {
                     // Items 2–8 are Zoom Out, the four pans, Compress and Expand, in AddRange
@@ -2390,6 +2395,7 @@ namespace ObreVel
             {
                 g = panel4.CreateGraphics();
                 GLGraph.ReDrawObjects(g, panel4.Width, panel4.Height - toolStrip1.Height, -1, GPlotType.Monitor);
+                g.Dispose();
             }
         }
 

@@ -211,8 +211,8 @@ namespace WMFileManager.Tests
                 Assert.NotEqual(iCurve, Chart.iCurrentLineView);
                 Assert.Equal(3, ((XLPoly)GLines.Polylist[Chart.iCurrentLineView]).iGroup);
 
-                // A right-drag zooms into the pressure band with no menu; a right click opens the chart's
-                // menu, and its UnZoom restores the chart.
+                // A right-drag zooms into the pressure band with no menu; a right click, even with a
+                // slight move, opens the chart's menu, and its UnZoom restores the chart.
                 Ui.Call(Window, "panel4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
                 Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.Right, 0, Pressure.Left + 200, Pressure.Bottom - 10, 0));
                 Ui.Call(Window, "panel4_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 200, Pressure.Bottom - 10, 0));
@@ -222,7 +222,8 @@ namespace WMFileManager.Tests
                 ContextMenuStrip Menu = Get<ContextMenuStrip>(Window, "contextMenuStrip1");
                 Assert.False(Menu.Visible);
                 Ui.Call(Window, "panel4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
-                Ui.Call(Window, "panel4_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 10, Pressure.Top + 10, 0));
+                Ui.Call(Window, "panel4_MouseMove", null, new MouseEventArgs(MouseButtons.Right, 0, Pressure.Left + 12, Pressure.Top + 11, 0));
+                Ui.Call(Window, "panel4_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, Pressure.Left + 12, Pressure.Top + 11, 0));
                 Assert.True(Menu.Visible);
                 Menu.Items[2].PerformClick();
                 Assert.False(GLines.bZoomed);
