@@ -948,6 +948,7 @@ namespace ObreVel
             var g = panel4.CreateGraphics();
             GLGraph.UnZoomWindow(g, panel4.Width, panel4.Height - toolStrip1.Height);
             GLGraph.ReDrawObjects(g, panel4.Width, panel4.Height - toolStrip1.Height, 0, GPlotType.Monitor);
+            g.Dispose();
             toolStrip1.Items[2].Enabled = false;
             toolStrip1.Items[3].Enabled = false;
             toolStrip1.Items[4].Enabled = false;
