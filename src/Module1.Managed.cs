@@ -14,12 +14,12 @@ internal partial class Module1
 	internal const string UserUnitsFile = "UserUnits.txt";
 
 	// The last mouse X over the chart; MouseClear replays it.
-	internal static int ko = 0;
-	internal static bool lj = false;
+	internal static int iLastMouseX = 0;
+	internal static bool bVista = false;
 	// The data-package interface, made once by InitializeApi.
 	internal static WM.T1WMInterface api = null;
 
-	internal static WM.T1WMInterface sw()
+	internal static WM.T1WMInterface CreateWMInterface()
 	{
 		return new WM.T1WMInterface();
 	}

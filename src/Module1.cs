@@ -591,7 +591,7 @@ internal partial class Module1
 	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern WM.T1WMInterface* sw();
+	public unsafe static extern WM.T1WMInterface* CreateWMInterface();
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1688,8 +1688,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// lj is set to true only on major version 6 and is never cleared here, so once true it stays
-	/// true.
+	/// bVista is set to true only on major version 6 and is never cleared here, so once true it
+	/// stays true.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool isVista()
@@ -1698,14 +1698,14 @@ internal partial class Module1
 		text = GetOSVersion();
 		if (Convert.ToInt32(text) == 6)
 		{
-			lj = true;
+			bVista = true;
 		}
-		return lj;
+		return bVista;
 	}
 
 	internal unsafe static void InitializeApi()
 	{
-		api = sw();
+		api = CreateWMInterface();
 	}
 
 	/// <summary>

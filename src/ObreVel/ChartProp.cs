@@ -283,7 +283,7 @@ namespace ObreVel
         /// This releases the designer container, the settings object and the field P. It is called
         /// only from Dispose(true).
         /// </summary>
-        private void tc()
+        private void ReleaseResources()
         {
             if (components != null) components.Dispose();
             if (formSettings != null) formSettings.Dispose();
@@ -1680,7 +1680,7 @@ namespace ObreVel
 
         /// <summary>
         /// Owned resources are released only when disposing is true. base.Dispose runs in the
-        /// finally block even if tc throws.
+        /// finally block even if ReleaseResources throws.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -1688,7 +1688,7 @@ namespace ObreVel
             {
                 try
                 {
-                    tc();
+                    ReleaseResources();
                 }
                 finally
                 {

@@ -397,7 +397,7 @@ namespace ObreVel
 		/// <summary>
 		/// Releases the chart's lists and closes the grid form.
 		/// </summary>
-		private void ta()
+		private void ReleaseResources()
 		{
 			if (XLGrid != null)
 				XLGrid.Close();

@@ -15,7 +15,7 @@ namespace ObreVel
 		{
 			if (disposing)
 			{
-				ta();
+				ReleaseResources();
 			}
 		}
 

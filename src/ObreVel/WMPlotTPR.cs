@@ -2035,11 +2035,11 @@ namespace ObreVel
                 if (GLines.bIsChart())
                 {
                     iX = e.X;
-                    // X = -1 comes from MouseClear; the last real X kept in Module1.ko is used
-                    // instead, so the readouts refresh without the mouse moving.
+                    // X = -1 comes from MouseClear; the last real X kept in Module1.iLastMouseX is
+                    // used instead, so the readouts refresh without the mouse moving.
                     if (e.X == -1)
-                        iX = Module1.ko;
-                    Module1.ko = iX;
+                        iX = Module1.iLastMouseX;
+                    Module1.iLastMouseX = iX;
                     g = panel4.CreateGraphics();
                     dY = GLGraph.getY(g, iX, e.Y, panel4.Width, panel4.Height - toolStrip1.Height);
                     dX = GLGraph.getX(iX);
