@@ -154,11 +154,8 @@ namespace ObreVel
         public static void ShowWMPlotTPRHelp(ref string szLocation, int iModal)
         {
             WMHelpForm wmHelpForm = null;
-            string szFile = null;
-            wmHelpForm = null;
-            szFile = szLocation;
             wmHelpForm = new WMHelpForm();
-            wmHelpForm.webBrowser1.Navigate(szFile);
+            wmHelpForm.webBrowser1.Navigate(szLocation);
             if (iModal != 0)
                 wmHelpForm.ShowDialog();
             else
@@ -186,16 +183,12 @@ namespace ObreVel
             if (sTVDDepth.Length == 0 || sTVDDepth == " ")
                 iDepth = 0;
             else
-            {
-                double tempVar = Convert.ToDouble(sTVDDepth);
-                iDepth = tempVar;
-            }
+                iDepth = Convert.ToDouble(sTVDDepth);
             return iDepth;
         }
 
         public static WMPlotTPR GetParent()
         {
-            WMPlotTPR WMParent = WMPlotTPR.WMParent;
             return WMParent;
         }
 
@@ -212,12 +205,9 @@ namespace ObreVel
             string Name = null;
             bool bFound;
             string CurveUnit = null;
-            Point p;
             int iUserDataType;
             string Test = null;
 
-
-            Test = null;
             // Units listed here never go into the dialog; the match is made after trimming and
             // upper-casing, so " volt" is skipped too.
             Curve = new string[9];
@@ -256,13 +246,9 @@ namespace ObreVel
                     Unit.LBTPRCurves.Items.Add(Name);
             }
             Unit.ShowDialog();
-            Cursor cursor = panel4.Cursor;
-            cursor = panel4.Cursor;
             // After the modal dialog the cursor is moved to the bottom edge of the chart panel,
             // keeping its X, so no stale marker readout stays under the pointer.
-            Point tempVar = Cursor.Position;
-            p = new Point(tempVar.X, panel4.Height + Top);
-            Cursor.Position = p;
+            Cursor.Position = new Point(Cursor.Position.X, panel4.Height + Top);
             panel4.Invalidate();
         }
 
@@ -286,8 +272,6 @@ namespace ObreVel
         {
             OpenFileDialog fileDlg = null;
             WMFileManagerSettings fileSettings = null;
-            IDisposable tempObj;
-            int tempVar;
             string szLastUserFolder = null;
             int iFileTypeIndex = 0;
 
@@ -307,14 +291,7 @@ namespace ObreVel
                 {
                     fileSettings.ReadUserData(); // Read the user configuration file
                     sLastUserFolder = (string)fileSettings.get_UserSetting("DefaultUserFolder");
-                    tempObj = fileSettings;
-                    if (tempObj != null)
-                    {
-                        tempObj.Dispose();
-                        tempVar = 0;
-                    }
-                    else
-                        tempVar = 0;
+                    fileSettings.Dispose();
                 }
             }
             fileDlg.InitialDirectory = sLastUserFolder;
@@ -352,7 +329,6 @@ namespace ObreVel
             string Unit;
             int pos;
             string Token = null;
-            Token = null;
             CheckUnit = CurveUnit.Trim().ToUpper();
             // Every space is removed, not only the outer ones, so "K PA" and "KPA" compare equal.
             i = CheckUnit.IndexOf(" ");
@@ -392,7 +368,7 @@ namespace ObreVel
             }
             // The loop leaves i equal to Count only when no entry matched; only then is the curve
             // classed as Other. This also covers an empty UserUnits list.
-            if (i == (int)UserUnits.Count)
+            if (i == UserUnits.Count)
                 iCurveType = Convert.ToInt32(EDataImportType.Other);
             return iCurveType;
         }
@@ -404,19 +380,16 @@ namespace ObreVel
         /// </summary>
         public void ShowFileList(ref string File)
         {
-            int iCurves = default(int);
+            int iCurves = 0;
             int index;
             string Test = null;
             UserSetUnits pUSU;
             string szUOM = null;
             string[] CurveList = null;
-            Point p;
             bool InitLAS;
-            string Well;
-            string szDummy = "";
+            string Well = null;
+            string szDummy;
 
-            Well = null;
-            Test = null;
             // LAS curve and well lists are fixed at 200 slots; the reader fills at most that many.
             CurveList = new string[200];
             this.Cursor = Cursors.WaitCursor;
@@ -436,10 +409,7 @@ namespace ObreVel
                 // on to show the form.
                 InitLAS = InitLASData(ref File, ref Well, ref CurveList, ref iCurves);
                 if (!InitLAS)
-                {
-                    Test = File;
                     Top = LBCurveNames.Top;
-                }
             }
             FormHeight = Height;
             LB1Height = LBWellNames.Height;
@@ -454,16 +424,11 @@ namespace ObreVel
             LBCurveNames.Items.Clear();
             if (_ImportFileType == ImportFileType.LAS)
             {
-                Test = File;
-                LBRunNames.Items.Add(Test);
-                Test = Well;
-                LBWellNames.Items.Add(Test);
+                LBRunNames.Items.Add(File);
+                LBWellNames.Items.Add(Well);
                 CurveNames.Clear();
                 for (index = 0; index < iCurves; index++)
-                {
-                    Test = CurveList[index];
-                    CurveNames.Add(Test);
-                }
+                    CurveNames.Add(CurveList[index]);
                 SetLASCurves(iListFilterType);
                 // When the single-TPR filter finds no curve, the view falls back to "All TPR" on
                 // both filter boxes and filters again.
@@ -514,17 +479,12 @@ namespace ObreVel
                 pUSU = new UserSetUnits();
                 for (index = 0; index < CurveNames.Count; index++)
                 {
-                    Test = CurveNames[index].ToString();
                     szUOM = CurveUnitNames[index].ToString();
                     if (szUOM.Trim().Length == 0)
-                        pUSU.LBOtherCurves.Items.Add(Test);
+                        pUSU.LBOtherCurves.Items.Add(CurveNames[index].ToString());
                 }
                 pUSU.ShowDialog();
-                Cursor cursor = panel4.Cursor;
-                cursor = panel4.Cursor;
-                Point tempVar = Cursor.Position;
-                p = new Point(tempVar.X, Height + Top);
-                Cursor.Position = p;
+                Cursor.Position = new Point(Cursor.Position.X, Height + Top);
             }
             // Marks a load as shown; the Cancel, Import and close paths clear it.
             bRunningDPKImport = true;
@@ -580,25 +540,12 @@ namespace ObreVel
             ClassLAS pLAS = null;
             iCurves = 0;
             pLAS = new ClassLAS();
-            Cursor tempVar = this.Cursor;
             Cursor.Current = Cursors.WaitCursor;
-            IDisposable tempObj;
-            bool tempVar2;
-            int tempVar3;
             int trace = 0;
             bool RetBol = pLAS.initLAS(ref File, ref WellName, ref CurveList, ref iCurves, ref trace);
-            Cursor tempVar4 = this.Cursor;
             Cursor.Current = Cursors.Arrow;
-            tempObj = pLAS;
-            if (tempObj != null)
-            {
-                tempObj.Dispose();
-                tempVar3 = 0;
-            }
-            else
-                tempVar3 = 0;
-            tempVar2 = RetBol;
-            return tempVar2;
+            pLAS.Dispose();
+            return RetBol;
         }
 
         /// <summary>
@@ -610,22 +557,11 @@ namespace ObreVel
         {
             ClassLAS pLAS = null;
             pLAS = new ClassLAS();
-            IDisposable tempObj;
-            bool tempVar;
-            int tempVar2;
             bool RetBol = pLAS.GetLASCurve(ref File, ref Curve, ref Points, ref dTime, ref iCurveType);
             if (pLAS.iTimePosition < 0 && pLAS.iDepthPosition >= 0)
                 bDepth = true;
-            tempObj = pLAS;
-            if (tempObj != null)
-            {
-                tempObj.Dispose();
-                tempVar2 = 0;
-            }
-            else
-                tempVar2 = 0;
-            tempVar = RetBol;
-            return tempVar;
+            pLAS.Dispose();
+            return RetBol;
         }
 
 
@@ -656,7 +592,6 @@ namespace ObreVel
         {
             string szAttention = null;
             bool bPresFound, bTempFound, bVolumeFound;
-            Boolean tempVar;
 
             szAttention = Name.ToUpper();
 
@@ -668,8 +603,7 @@ namespace ObreVel
             switch (iListFilterType)
             {
                 case 0: //Single TPR
-                    tempVar = bVolumeFound;
-                    return (tempVar == true || String.Compare(szAttention, "QUARTZDYNE PRESSURE") == 0 || String.Compare(szAttention, "QUARTZDYNE TEMPERATURE") == 0);
+                    return (bVolumeFound || String.Compare(szAttention, "QUARTZDYNE PRESSURE") == 0 || String.Compare(szAttention, "QUARTZDYNE TEMPERATURE") == 0);
                 case 1: //All TPR
                     return (bPresFound || bTempFound || bVolumeFound);
                 case 2: //Pressure filter
@@ -710,18 +644,13 @@ namespace ObreVel
         private void loadWellList(ref string File)
         {
             int i;
-            string Test;
             string[] Wells = null;
-            Test = null;
             Wells = new string[200];
             Application.DoEvents();
             int iRecords = GetWellList(ref File, ref Wells);
             LBWellNames.Items.Clear();
             for (i = 0; i < iRecords; i++)
-            {
-                Test = Wells[i];
-                LBWellNames.Items.Add(Test);
-            }
+                LBWellNames.Items.Add(Wells[i]);
             LBWellNames.Invalidate();
             Application.DoEvents();
         }
@@ -734,16 +663,10 @@ namespace ObreVel
         private void LoadRunList()
         {
             int index;
-            string Test;
-            string Well;
+            string Well = null;
             string[] RunList = null;
             int iDataRuns;
             string File = null;
-            string RunType = null;
-            Well = null;
-            File = null;
-            Test = null;
-            RunType = null;
             RunList = new string[200];
             index = LBWellNames.SelectedIndex;
             if (index < 0)
@@ -753,10 +676,7 @@ namespace ObreVel
             File = FileName;
             iDataRuns = GetWellDataRuns(ref File, ref Well, ref RunList);
             for (index = 0; index < iDataRuns; index++)
-            {
-                Test = RunList[index];
-                LBRunNames.Items.Add(Test);
-            }
+                LBRunNames.Items.Add(RunList[index]);
         }
 
         /// <summary>
@@ -765,7 +685,7 @@ namespace ObreVel
         /// </summary>
         private void SetButtonLocations()
         {
-            int ch = (int)(Width / 5);
+            int ch = Width / 5;
             BTPlot.Left = ch - BTPlot.Width / 2;
             BTImport.Left = ch * 2 - BTImport.Width / 2;
             // BTUnits is centred with BTImport's width; both are 75 px wide as laid out.
@@ -780,13 +700,9 @@ namespace ObreVel
         private void PrintHardCopy()
         {
             var A = panel4.CreateGraphics();
-            GLGraph.PrintHardCopy(A, panel4.Width, panel4.Height - toolStrip1.Height); ;
+            GLGraph.PrintHardCopy(A, panel4.Width, panel4.Height - toolStrip1.Height);
             GLGraph.ReDrawObjects(A, panel4.Width, panel4.Height - toolStrip1.Height, 0, GPlotType.Monitor);
-            Cursor cursor = panel4.Cursor;
-            cursor = panel4.Cursor;
-            Point p, tempVar = Cursor.Position;
-            p = new Point(tempVar.X, panel4.Height + Top);
-            Cursor.Position = p;
+            Cursor.Position = new Point(Cursor.Position.X, panel4.Height + Top);
         }
 
         /// <summary>
@@ -795,10 +711,7 @@ namespace ObreVel
         /// </summary>
         private void MouseClear()
         {
-            MouseEventArgs e = null;
-            object sender = null;
-            e = new MouseEventArgs(MouseButtons.None, 0, -1, 0, 0);
-            panel4_MouseMove(sender, e);
+            panel4_MouseMove(null, new MouseEventArgs(MouseButtons.None, 0, -1, 0, 0));
         }
 
         /// <summary>
@@ -851,7 +764,7 @@ namespace ObreVel
             sectionSize = panel1.Top - PNLData.Top * 2;
             PNLData.Height = sectionSize + 30;
             tmpSectionSize = sectionSize - (label1.Height * 3 + 20);
-            sectionSize = (int)(tmpSectionSize / 3) - 20;
+            sectionSize = tmpSectionSize / 3 - 20;
             LBWellNames.Height = sectionSize;
 
             LBRunNames.Height = sectionSize + 20;
@@ -889,21 +802,14 @@ namespace ObreVel
             Attr.ShowDialog();
             if (Attr.DialogResult == DialogResult.OK)
             {
-                IDisposable tempObj = GLGraph;
-                if (tempObj != null)
-                {
-                    tempObj.Dispose();
-                }
+                if (GLGraph != null)
+                    GLGraph.Dispose();
                 GLGraph = new GLines();
                 PlotCurves();
             }
             else
             {
-                Cursor cursor = panel4.Cursor;
-                cursor = panel4.Cursor;
-                Point p, tempVar = Cursor.Position;
-                p = new Point(tempVar.X, panel4.Height + Top);
-                Cursor.Position = p;
+                Cursor.Position = new Point(Cursor.Position.X, panel4.Height + Top);
                 GLGraph.ReDrawObjects(panel4.CreateGraphics(), panel4.Width, panel4.Height - toolStrip1.Height, 0, GPlotType.Monitor);
             }
         }
@@ -930,12 +836,7 @@ namespace ObreVel
                 Settings.set_UserSetting("CGroup4G3", GLines.CGD.Grp4.G3.dPercent.ToString());
                 Settings.set_UserSetting("CGroup4G4", GLines.CGD.Grp4.G4.dPercent.ToString());
                 Settings.SaveUserData();
-
-                IDisposable tempObj = Settings;
-                if (tempObj != null)
-                {
-                    tempObj.Dispose();
-                }
+                Settings.Dispose();
             }
         }
 
@@ -961,13 +862,7 @@ namespace ObreVel
         private void DisposeComponents()
         {
             if (components != null)
-            {
-                IDisposable tempObj = components;
-                if (tempObj != null)
-                {
-                    tempObj.Dispose();
-                }
-            }
+                components.Dispose();
         }
 
         private void InitializeComponent()
@@ -1665,9 +1560,8 @@ namespace ObreVel
                     iValue = Convert.ToDouble(szDepth);
                     // The stored run depth is in feet. Example: 1000 ft / 3.2808333333 gives about
                     // 304.8006 m. The result is not rounded.
-                    iValue = (double)iValue / 3.2808333333;
-                    double tempVar = iValue;
-                    szDepth = tempVar.ToString();
+                    iValue = iValue / 3.2808333333;
+                    szDepth = iValue.ToString();
                 }
             }
             TBDepth.Text = szDepth;
@@ -1681,12 +1575,11 @@ namespace ObreVel
         /// </summary>
         private void LBCurveNames_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool selState = true;
             int i;
 
             for (i = 0; i < this.LBCurveNames.Items.Count; i++)
             {
-                if (this.LBCurveNames.GetSelected(i) == selState)
+                if (this.LBCurveNames.GetSelected(i))
                     WMPlotTPR.iSelected[i] = 1;
                 else
                     WMPlotTPR.iSelected[i] = 0;
@@ -1699,11 +1592,7 @@ namespace ObreVel
             this.LBCurveNames.Items.Clear();
             SaveFileSettings();
             if (GLGraph != null)
-            {
-                IDisposable tempObj = GLGraph;
-                if (tempObj != null)
-                    tempObj.Dispose();
-            }
+                GLGraph.Dispose();
             bRunningDPKImport = false;
         }
 
@@ -1725,22 +1614,16 @@ namespace ObreVel
             if (GLGraph == null)
                 return;
             ChangeHeightView();
-            Size SystemBorder;
-            SystemBorder = SystemInformation.Border3DSize;
-            Size tempVar = SystemInformation.Border3DSize;
             // -1, -1 means no point is given, so only the marker state is refreshed after the
             // resize; the return value replaces the stored marker index.
-            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar.Width * 2, Top + SystemInformation.CaptionHeight + SystemBorder.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
         private void BTCancel_Click(object sender, EventArgs e)
         {
             this.LBCurveNames.Items.Clear();
-            IDisposable tempObj = GLGraph;
-            if (tempObj != null)
-            {
-                tempObj.Dispose();
-            }
+            if (GLGraph != null)
+                GLGraph.Dispose();
             this.LBCurveNames.Items.Clear();
             SaveFileSettings();
             bRunningDPKImport = false;
@@ -1809,11 +1692,8 @@ namespace ObreVel
                 // selection, names and file after this returns.
                 SaveFileSettings();
                 bRunningDPKImport = false;
-                IDisposable tempObj = GLGraph;
-                if (tempObj != null)
-                {
-                    tempObj.Dispose();
-                }
+                if (GLGraph != null)
+                    GLGraph.Dispose();
                 Hide();
             }
         }
@@ -1822,38 +1702,16 @@ namespace ObreVel
         {
             if (GLGraph == null)
                 return;
-            Point p;
-            Cursor cursor;
-
-
             // Sets bOne when the cursor lies roughly inside the form, so the next mouse move skips
             // one readout update right after a repaint.
-            Point tempVar = Cursor.Position;
-            if (tempVar.X > 0)
-            {
-                cursor = panel4.Cursor;
-                p = Cursor.Position;
-                if (p.X <= Width)
-                {
-                    cursor = panel4.Cursor;
-                    p = Cursor.Position;
-                    if (p.Y > 0)
-                    {
-                        cursor = panel4.Cursor;
-                        p = Cursor.Position;
-                        if (p.Y <= Height - toolStrip1.Height)
-                            bOne = true;
-                    }
-                }
-            }
+            Point p = Cursor.Position;
+            if (p.X > 0 && p.X <= Width && p.Y > 0 && p.Y <= Height - toolStrip1.Height)
+                bOne = true;
             // The marker is erased, the chart is repainted, and the marker is redrawn over it from
             // the last stored indices: a repaint that covers the marker leaves none to erase later.
-            Size SystemBorder, tempVar2;
-            tempVar2 = SystemInformation.Border3DSize;
-            SystemBorder = SystemInformation.Border3DSize;
-            GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemBorder.Width * 2, Top + SystemInformation.CaptionHeight + tempVar2.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
             GLGraph.RePaintObjects(e.Graphics, panel4.Width, panel4.Height - toolStrip1.Height);
-            lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + SystemBorder.Width * 2, Top + SystemInformation.CaptionHeight + tempVar2.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
         private void panel4_SizeChanged(object sender, EventArgs e)
@@ -1864,50 +1722,32 @@ namespace ObreVel
                 return;
             bool bContext = false;
             var g = panel4.CreateGraphics();
-            Point p_tmp = default(Point), p;
+            Point p_tmp = default(Point);
             // When the form is maximized, the cursor is parked below the form during the redraw.
             // It is then put back at the right edge of the form at its old height.
             if (WindowState == FormWindowState.Maximized)
             {
                 bContext = true;
-                Cursor cursor = panel4.Cursor;
-                Point tempVar = Cursor.Position;
-                p_tmp.X = tempVar.X;
-                cursor = panel4.Cursor;
-                Point tempVar2 = Cursor.Position;
-                p_tmp.Y = tempVar2.Y;
-                cursor = panel4.Cursor;
-                cursor = panel4.Cursor;
-                Point tempVar3 = Cursor.Position;
-                p = new Point(tempVar3.X, Height + Top);
-                Cursor.Position = p;
+                p_tmp = Cursor.Position;
+                Cursor.Position = new Point(Cursor.Position.X, Height + Top);
             }
 
             GLGraph.ReDrawObjects(g, panel4.Width, panel4.Height - toolStrip1.Height, 0, GPlotType.Monitor);
             g.Dispose();
             if (bContext)
-            {
-                Cursor cursor = panel4.Cursor;
-                Point p_new = new Point(Width + Left - 10, p_tmp.Y);
-                Cursor.Position = p_new;
-            }
+                Cursor.Position = new Point(Width + Left - 10, p_tmp.Y);
         }
 
         private void panel4_MouseDown(object sender, MouseEventArgs e)
         {
             Graphics g = null;
-            Size tmpSize;
-            Size SystemBorder;
-            Point p = default(Point);
             if (e.Button == MouseButtons.Left)
             {
                 ZoomedWin.mouseDown = true;
-                tmpSize = SystemInformation.Border3DSize;
                 // Zoom anchors are kept in screen coordinates because the rubber band is drawn in
                 // screen space. panel4_MouseUp subtracts the same offsets again.
-                ZoomedWin.XDown = e.X + Left + panel4.Left + tmpSize.Width;
-                tmpSize = SystemInformation.Border3DSize;
-                ZoomedWin.YDown = e.Y + Top + SystemInformation.CaptionHeight + tmpSize.Height;
+                ZoomedWin.XDown = e.X + Left + panel4.Left + SystemInformation.Border3DSize.Width;
+                ZoomedWin.YDown = e.Y + Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height;
                 ZoomedWin.iStartX = ZoomedWin.XDown;
                 ZoomedWin.iStartY = ZoomedWin.YDown;
                 ZoomedWin.ieX = e.X;
@@ -1925,8 +1765,7 @@ namespace ObreVel
                 // MouseUp subtracts only the height on Y, so the terms must stay matched with
                 // those in panel4_MouseUp.
                 ZoomedWin.XDown = e.X + Left + panel4.Left;
-                tmpSize = SystemInformation.Border3DSize;
-                ZoomedWin.YDown = e.Y + Top + SystemInformation.CaptionHeight + tmpSize.Width;
+                ZoomedWin.YDown = e.Y + Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Width;
                 ZoomedWin.iStartX = ZoomedWin.XDown;
                 ZoomedWin.iStartY = ZoomedWin.YDown;
                 ZoomedWin.mouseMoving = false;
@@ -1934,9 +1773,7 @@ namespace ObreVel
             }
             // Every button, None included, is passed on to the chart for its own hit test.
             g = panel4.CreateGraphics();
-            Size tempVar = SystemInformation.Border3DSize;
-            SystemBorder = SystemInformation.Border3DSize;
-            GLGraph.MouseDown(g, e.X, e.Y, Left + panel4.Left + tempVar.Width * 2, Top + SystemInformation.CaptionHeight + SystemBorder.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            GLGraph.MouseDown(g, e.X, e.Y, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
             g.Dispose();
         }
 
@@ -1952,31 +1789,22 @@ namespace ObreVel
 
         private void BTNewFile_Click(object sender, EventArgs e)
         {
-            IDisposable tempObj;
-            string Test;
             string Path, File;
-            Point p;
-            Point tempVar;
 
             Path = null;
             File = null;
-            Test = null;
 
             GetWMFilePath(ref File, ref Path, ref Path);
             if (!string.IsNullOrEmpty(File))
             {
                 Cursor = Cursors.WaitCursor;
                 bRESTool = false;
-                Test = File;
                 this.Text = "WFT File Data Selection & Preview ";
-                Text += Test;
+                Text += File;
                 CloseDPK();
                 InitDPK(ref File);
-                tempObj = GLGraph;
-                if (tempObj != null)
-                {
-                    tempObj.Dispose();
-                }
+                if (GLGraph != null)
+                    GLGraph.Dispose();
                 panel4.Invalidate();
                 ShowFileList(ref File);
                 CBFilter2.Hide();
@@ -1985,13 +1813,7 @@ namespace ObreVel
                 Cursor = Cursors.Arrow;
             }
             else
-            {
-                Cursor tempVar2 = this.panel4.Cursor;
-                tempVar2 = panel4.Cursor;
-                tempVar = Cursor.Position;
-                p = new Point(tempVar.X, panel4.Height + Top);
-                Cursor.Position = p;
-            }
+                Cursor.Position = new Point(Cursor.Position.X, panel4.Height + Top);
         }
 
         private void CBFilter_SelectedIndexChanged(object sender, EventArgs e)
@@ -2012,17 +1834,13 @@ namespace ObreVel
 
         private void panel4_MouseMove(object sender, MouseEventArgs e)
         {
-            bool bMove = true;
             string szDummy;
             int iX, iXIndex, iXActual;
             bool bFound;
             Graphics g = null;
 
             szDummy = null;
-            Size tempVar4;
             double dX, dY, iYMarker;
-            Size tempVar2, tempVar3;
-            Size tempVar5, tempVar6;
             Point P1;
             P1 = default(Point);
 
@@ -2057,9 +1875,7 @@ namespace ObreVel
                     {
                         if (iXIndex >= 0 && iXActual > 0)
                         {
-                            tempVar2 = SystemInformation.Border3DSize;
-                            tempVar3 = SystemInformation.Border3DSize;
-                            lLastMarkerXIndex = GLGraph.ShowRevPoint(iXIndex, iXActual, Left + panel4.Left + tempVar3.Width * 2, Top + SystemInformation.CaptionHeight + tempVar2.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                            lLastMarkerXIndex = GLGraph.ShowRevPoint(iXIndex, iXActual, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                             lLastMarkerYIndex = iXActual;
                         }
                         else
@@ -2095,8 +1911,7 @@ namespace ObreVel
                     if (Math.Abs(ZoomedWin.XDown - Left - panel4.Left - e.X) > 5 || Math.Abs(ZoomedWin.YDown - Top - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Width - e.Y) > 5)
                     {
                         P1.X = e.X + Left + panel4.Left;
-                        tempVar4 = SystemInformation.Border3DSize;
-                        P1.Y = e.Y + Top + SystemInformation.CaptionHeight + tempVar4.Height;
+                        P1.Y = e.Y + Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height;
 
                         // XOR drawing: the old band is drawn again to remove it before the new one
                         // is drawn. The order keeps only one band on screen.
@@ -2114,39 +1929,33 @@ namespace ObreVel
             {
                 if (GLines.bIsChart())
                 {
-                    tempVar5 = SystemInformation.Border3DSize;
-                    P1.X = e.X + Left + panel4.Left + tempVar5.Width;
-                    tempVar6 = SystemInformation.Border3DSize;
-                    P1.Y = e.Y + Top + SystemInformation.CaptionHeight + tempVar6.Height;
+                    P1.X = e.X + Left + panel4.Left + SystemInformation.Border3DSize.Width;
+                    P1.Y = e.Y + Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height;
                     if (ZoomedWin.mouseDown && GLines.bZoomed)
                     {
-                        Size tempVar7 = SystemInformation.Border3DSize;
-                        Size tempVar8 = SystemInformation.Border3DSize;
-                        lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar8.Width * 2, Top + SystemInformation.CaptionHeight + tempVar7.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                        lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                         ZoomedWin.mouseMoving = true;
                         // Panning moves by the change since the last step, and the start point is
                         // reset after each step. Moves of 5 px or less build up until they pass
                         // the threshold.
-                        int X_ = P1.X - ZoomedWin.iStartX;
-                        int Y_ = P1.Y - ZoomedWin.iStartY;
-                        if (Math.Abs(Y_) > 5 || Math.Abs(X_) > 5)
+                        int iPanX = P1.X - ZoomedWin.iStartX;
+                        int iPanY = P1.Y - ZoomedWin.iStartY;
+                        if (Math.Abs(iPanY) > 5 || Math.Abs(iPanX) > 5)
                         {
                             g = panel4.CreateGraphics();
 
-                            GLGraph.Pan(g, panel4.Width, panel4.Height - toolStrip1.Height, X_, Y_);
+                            GLGraph.Pan(g, panel4.Width, panel4.Height - toolStrip1.Height, iPanX, iPanY);
                             ZoomedWin.iStartX = P1.X;
                             ZoomedWin.iStartY = P1.Y;
                         }
                     }
                     else if (ZoomedWin.ieY >= 0 && !GLines.bZoomed)
                     {
-                        Size tempVar9 = SystemInformation.Border3DSize;
-                        Size tempVar10 = SystemInformation.Border3DSize;
-                        lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar10.Width * 2, Top + SystemInformation.CaptionHeight + tempVar9.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                        lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                         g = panel4.CreateGraphics();
                         bFound = GLGraph.CheckBarMove(g, ZoomedWin.ieY, e.Y, panel4.Width, panel4.Height - toolStrip1.Height);
 
-                        if (bFound == bMove)
+                        if (bFound)
                             ZoomedWin.ieY = e.Y;
                     }
                 }
@@ -2158,29 +1967,26 @@ namespace ObreVel
 
         private void panel4_MouseUp(object sender, MouseEventArgs e)
         {
-            bool bZoom = true;
-            int iTemp, ieY, iieY, Y1, Y2;
+            int iTemp, X1, X2, Y1, Y2;
             Graphics g = null;
 
-            if (ZoomedWin.haveRect == bZoom && GLines.bIsChart())
+            if (ZoomedWin.haveRect && GLines.bIsChart())
             {
                 if (!ZoomedWin.bZoomed)
                     ZoomedWin.bZoomed = true;
 
                 // The band corners are turned back into panel coordinates and sorted so the zoom
                 // call always gets top-left before bottom-right, whatever way the user dragged.
-                ieY = ZoomedWin.XDown - Left - panel4.Left;
-                iieY = ZoomedWin.oldXDown - Left - panel4.Left;
-                Size tempVar = SystemInformation.Border3DSize;
-                Y1 = ZoomedWin.YDown - Top - SystemInformation.CaptionHeight - tempVar.Height;
-                Size tempVar2 = SystemInformation.Border3DSize;
-                Y2 = ZoomedWin.oldYDown - Top - SystemInformation.CaptionHeight - tempVar2.Height;
+                X1 = ZoomedWin.XDown - Left - panel4.Left;
+                X2 = ZoomedWin.oldXDown - Left - panel4.Left;
+                Y1 = ZoomedWin.YDown - Top - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height;
+                Y2 = ZoomedWin.oldYDown - Top - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height;
 
-                if (iieY < ieY)
+                if (X2 < X1)
                 {
-                    iTemp = ieY;
-                    ieY = iieY;
-                    iieY = iTemp;
+                    iTemp = X1;
+                    X1 = X2;
+                    X2 = iTemp;
                 }
                 if (Y2 < Y1)
                 {
@@ -2190,10 +1996,8 @@ namespace ObreVel
                 }
 
                 g = panel4.CreateGraphics();
-                Size tempVar3 = SystemInformation.Border3DSize;
-                Size tempVar4 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar4.Width * 2, Top + SystemInformation.CaptionHeight + tempVar3.Height, panel4.Width, panel4.Height - toolStrip1.Height);
-                bool bZoomed = GLGraph.ZoomWindow(g, panel4.Width, panel4.Height - toolStrip1.Height, ieY, Y1, iieY, Y2);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                bool bZoomed = GLGraph.ZoomWindow(g, panel4.Width, panel4.Height - toolStrip1.Height, X1, Y1, X2, Y2);
                 g.Dispose();
                 if (bZoomed)
                 {
@@ -2257,9 +2061,7 @@ namespace ObreVel
                 // 58 px.
                 iX = -(panel4.Width / 10);
                 g = panel4.CreateGraphics();
-                Size tempVar = SystemInformation.Border3DSize;
-                Size tempVar2 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                 GLGraph.Pan(g, panel4.Width, panel4.Height - toolStrip1.Height, iX, 0);
             }
         }
@@ -2272,9 +2074,7 @@ namespace ObreVel
                 int iX;
                 iX = panel4.Width / 10;
                 g = panel4.CreateGraphics();
-                Size tempVar = SystemInformation.Border3DSize;
-                Size tempVar2 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                 GLGraph.Pan(g, panel4.Width, panel4.Height - toolStrip1.Height, iX, 0);
             }
         }
@@ -2287,9 +2087,7 @@ namespace ObreVel
                 int iY;
                 iY = -((panel4.Height - toolStrip1.Height) / 10);
                 g = panel4.CreateGraphics();
-                Size tempVar = SystemInformation.Border3DSize;
-                Size tempVar2 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                 GLGraph.Pan(g, panel4.Width, panel4.Height - toolStrip1.Height, 0, iY);
             }
         }
@@ -2302,9 +2100,7 @@ namespace ObreVel
                 int iY;
                 iY = (panel4.Height - toolStrip1.Height) / 10;
                 g = panel4.CreateGraphics();
-                Size tempVar = SystemInformation.Border3DSize;
-                Size tempVar2 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
                 GLGraph.Pan(g, panel4.Width, panel4.Height - toolStrip1.Height, 0, iY);
             }
 
@@ -2352,9 +2148,7 @@ namespace ObreVel
             toolStrip1.Items[13].Enabled = true;
             toolStrip1.Items[14].Enabled = true;
             toolStrip1.Items[15].Enabled = true;
-            Size tempVar = SystemInformation.Border3DSize;
-            Size tempVar2 = SystemInformation.Border3DSize;
-            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
         private void panel4_MouseLeave(object sender, EventArgs e)
@@ -2366,9 +2160,7 @@ namespace ObreVel
             toolStrip1.Items[13].Enabled = false;
             toolStrip1.Items[14].Enabled = false;
             toolStrip1.Items[15].Enabled = false;
-            Size tempVar = SystemInformation.Border3DSize;
-            Size tempVar2 = SystemInformation.Border3DSize;
-            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
         private void panel4_Resize(object sender, EventArgs e)
@@ -2377,17 +2169,13 @@ namespace ObreVel
             // the chart.
             if (GLGraph == null)
                 return;
-            Size tempVar = SystemInformation.Border3DSize;
-            Size tempVar2 = SystemInformation.Border3DSize;
-            lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
         private void panel4_DoubleClick(object sender, EventArgs e)
         {
             Graphics g = null;
-            Size tempVar = SystemInformation.Border3DSize;
-            Size tempVar2 = SystemInformation.Border3DSize;
-            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+            lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
             if (GLines.bZoomed)
             {
                 RestoreImage();
@@ -2404,16 +2192,12 @@ namespace ObreVel
         {
             if (GLines.bIsChart())
             {
-                Size tempVar = SystemInformation.Border3DSize;
-                Size tempVar2 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + tempVar2.Width * 2, Top + SystemInformation.CaptionHeight + tempVar.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(lLastMarkerXIndex, lLastMarkerYIndex, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
 
                 // The grid form is placed from the form's own screen position.
                 GLGraph.SetGridData(Left, Top);
                 bOne = true;
-                Size tempVar3 = SystemInformation.Border3DSize;
-                Size tempVar4 = SystemInformation.Border3DSize;
-                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + tempVar4.Width * 2, Top + SystemInformation.CaptionHeight + tempVar3.Height, panel4.Width, panel4.Height - toolStrip1.Height);
+                lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
             }
         }
 
@@ -2424,12 +2208,12 @@ namespace ObreVel
 
             // Keys are compared by enum name; Escape moves to the next line marker and refreshes
             // the readouts.
-            if (string.Compare(((Keys)e.KeyCode).ToString(), "Escape") == 0)
+            if (string.Compare(e.KeyCode.ToString(), "Escape") == 0)
             {
                 GLGraph.SetNextLineMarker();
                 MouseClear();
             }
-            if (string.Compare(((Keys)e.KeyCode).ToString(), "F1") == 0)
+            if (string.Compare(e.KeyCode.ToString(), "F1") == 0)
             {
                 szPath = WMPlotTPR.PanRunTimeFolder;
                 // The help path is built from PanRunTimeFolder, which needs a trailing separator.
