@@ -194,7 +194,7 @@ namespace ObreVel
 
         /// <summary>
         /// Fills the units dialog with every curve whose unit is not in the fixed list below.
-        /// Curves whose unit maps to class 1 go to the "other" list, the rest to the TPR list.
+        /// Curves whose unit maps to Other go to the "other" list, the rest to the TPR list.
         /// CurveNames and CurveUnitNames must be parallel lists of equal length.
         /// </summary>
         public void SetUpUserUnits()
@@ -226,7 +226,7 @@ namespace ObreVel
                 Name = CurveNames[index].ToString();
                 CurveUnit = CurveUnitNames[index].ToString().Trim().ToUpper();
                 bFound = false;
-                for (i = 0; i < 9; i++)
+                for (i = 0; i < Curve.Length; i++)
                 {
                     Test = Curve[i];
                     if (CurveUnit == Test)
@@ -237,10 +237,9 @@ namespace ObreVel
                 }
                 if (bFound)
                     continue;
-                // Class 1 is compared directly against the value GetCurveTypeUnit returns; the
-                // same test in BTImport_Click blocks the import.
+                // The same test in BTImport_Click blocks the import.
                 iUserDataType = GetCurveTypeUnit(CurveUnit);
-                if (iUserDataType == 1)
+                if (iUserDataType == (int)EDataImportType.Other)
                     Unit.LBOtherCurves.Items.Add(Name);
                 else
                     Unit.LBTPRCurves.Items.Add(Name);
@@ -841,8 +840,7 @@ namespace ObreVel
         }
 
         /// <summary>
-        /// Toolstrip items 2–6 are Zoom Out and the four pan buttons, in AddRange order; compress
-        /// and expand (7, 8) stay enabled.
+        /// Zoom Out and the four pan buttons are turned off; Compress and Expand stay enabled.
         /// </summary>
         private void RestoreImage()
         {
@@ -850,11 +848,11 @@ namespace ObreVel
             GLGraph.UnZoomWindow(g, panel4.Width, panel4.Height - toolStrip1.Height);
             GLGraph.ReDrawObjects(g, panel4.Width, panel4.Height - toolStrip1.Height, 0, GPlotType.Monitor);
             g.Dispose();
-            toolStrip1.Items[2].Enabled = false;
-            toolStrip1.Items[3].Enabled = false;
-            toolStrip1.Items[4].Enabled = false;
-            toolStrip1.Items[5].Enabled = false;
-            toolStrip1.Items[6].Enabled = false;
+            TBZoomOut.Enabled = false;
+            TBPanLeft.Enabled = false;
+            TBPanRight.Enabled = false;
+            TBPanUp.Enabled = false;
+            TBPanDown.Enabled = false;
             ZoomedWin.bPanning = false;
             ZoomedWin.bZoomed = false;
         }
@@ -1682,7 +1680,7 @@ namespace ObreVel
                         return;
                     }
                     iCurveType = GetCurveTypeUnit(CurveUnitNames[index].ToString());
-                    if (iCurveType == 1)
+                    if (iCurveType == (int)EDataImportType.Other)
                     {
                         MessageBox.Show("Unable to import data...Unknown unit type for Curve.", LBCurveNames.Items[i].ToString());
                         return;
@@ -2001,15 +1999,15 @@ namespace ObreVel
                 g.Dispose();
                 if (bZoomed)
                 {
-                    // Items 2–8 are Zoom Out, the four pans, Compress and Expand, in AddRange
-                    // order. They are enabled only when ZoomWindow reports that it zoomed.
-                    toolStrip1.Items[2].Enabled = true;
-                    toolStrip1.Items[3].Enabled = true;
-                    toolStrip1.Items[4].Enabled = true;
-                    toolStrip1.Items[5].Enabled = true;
-                    toolStrip1.Items[6].Enabled = true;
-                    toolStrip1.Items[7].Enabled = true;
-                    toolStrip1.Items[8].Enabled = true;
+                    // Zoom Out, the four pans, Compress and Expand are enabled only when ZoomWindow
+                    // reports that it zoomed.
+                    TBZoomOut.Enabled = true;
+                    TBPanLeft.Enabled = true;
+                    TBPanRight.Enabled = true;
+                    TBPanUp.Enabled = true;
+                    TBPanDown.Enabled = true;
+                    TBCompressChart.Enabled = true;
+                    TBExpandChart.Enabled = true;
 
                 }
 
@@ -2140,26 +2138,26 @@ namespace ObreVel
         private void panel4_MouseEnter(object sender, EventArgs e)
         {
             Cursor = Cursors.Cross;
-            // Items 10–15 are the Time, Value and Cross labels and boxes; they are live only while
-            // the pointer is over the chart.
-            toolStrip1.Items[10].Enabled = true;
-            toolStrip1.Items[11].Enabled = true;
-            toolStrip1.Items[12].Enabled = true;
-            toolStrip1.Items[13].Enabled = true;
-            toolStrip1.Items[14].Enabled = true;
-            toolStrip1.Items[15].Enabled = true;
+            // The Time, Value and Cross labels and boxes are live only while the pointer is over
+            // the chart.
+            LBTime.Enabled = true;
+            TBTime.Enabled = true;
+            LBValue.Enabled = true;
+            TBValue.Enabled = true;
+            LBCross.Enabled = true;
+            TBCross.Enabled = true;
             lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
         private void panel4_MouseLeave(object sender, EventArgs e)
         {
             Cursor = Cursors.Default;
-            toolStrip1.Items[10].Enabled = false;
-            toolStrip1.Items[11].Enabled = false;
-            toolStrip1.Items[12].Enabled = false;
-            toolStrip1.Items[13].Enabled = false;
-            toolStrip1.Items[14].Enabled = false;
-            toolStrip1.Items[15].Enabled = false;
+            LBTime.Enabled = false;
+            TBTime.Enabled = false;
+            LBValue.Enabled = false;
+            TBValue.Enabled = false;
+            LBCross.Enabled = false;
+            TBCross.Enabled = false;
             lLastMarkerXIndex = GLGraph.ShowRevPoint(-1, -1, Left + panel4.Left + SystemInformation.Border3DSize.Width * 2, Top + SystemInformation.CaptionHeight + SystemInformation.Border3DSize.Height, panel4.Width, panel4.Height - toolStrip1.Height);
         }
 
