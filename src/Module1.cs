@@ -1228,7 +1228,7 @@ internal partial class Module1
 					// magnitude here.
 					double count = (int)(magnitude / step);
 					double rounded = count * step;
-					remainder = dMin * (double)sign - rounded;
+					remainder = dMin * sign - rounded;
 					if (remainder > 1E-12)
 					{
 						if (remainder > step)
@@ -1303,7 +1303,7 @@ internal partial class Module1
 						// log10 of the span. A span of 10 to 99 (exponent 1) or smaller re-adds
 						// whole tens of the excess that the step rounding removed.
 						exponent = floor(log10(range));
-						double excess = dMin * (double)sign - rounded;
+						double excess = dMin * sign - rounded;
 						if (exponent <= 1.0)
 						{
 							double tens = (int)(excess / 10.0);
@@ -1377,13 +1377,13 @@ internal partial class Module1
 									rounded = (int)(rounded / step) * step;
 								}
 							}
-							else if (rounded >= 300.0 && rounded - (double)((int)(rounded / 100.0) * 100) > 0.0 && dMax - dMin > 1000.0)
+							else if (rounded >= 300.0 && rounded - (int)(rounded / 100.0) * 100 > 0.0 && dMax - dMin > 1000.0)
 							{
 								rounded = (int)(rounded / 100.0) * 100;
 							}
 						}
 						// Restores the sign stripped at the top.
-						result = rounded * (double)sign;
+						result = rounded * sign;
 					}
 				}
 				else
@@ -1404,21 +1404,21 @@ internal partial class Module1
 	{
 		// The (int) cast truncates toward zero, so a tick of 0.5 (log10 of about -0.3) uses
 		// exponent 0 and a multiple of 1.
-		double num2 = (int)log10(dTickSize);
+		double exponent = (int)log10(dTickSize);
 		if (@override != 0)
 		{
-			num2 = @override;
+			exponent = @override;
 		}
-		double num3 = pow(10.0, num2);
+		double multiple = pow(10.0, exponent);
 		double result;
 		if (iDir <= 0)
 		{
-			double num4 = floor(dVal / num3) * num3;
-			if (num4 > dVal)
+			double rounded = floor(dVal / multiple) * multiple;
+			if (rounded > dVal)
 			{
-				if (num4 < 0.0)
+				if (rounded < 0.0)
 				{
-					result = num4 - num3;
+					result = rounded - multiple;
 				}
 				else
 				{
@@ -1427,18 +1427,16 @@ internal partial class Module1
 			}
 			else
 			{
-				result = num4;
+				result = rounded;
 			}
 		}
-		else if (fmod(dVal, num3) <= 1E-14)
+		else if (fmod(dVal, multiple) <= 1E-14)
 		{
 			result = dVal;
 		}
 		else
 		{
-			double num5 = floor(dVal / num3) * num3;
-			double num6 = num5 + num3;
-			result = num6;
+			result = floor(dVal / multiple) * multiple + multiple;
 		}
 		return result;
 	}
@@ -1658,9 +1656,9 @@ internal partial class Module1
 				{
 					block = (int)(block / 100.0) * 100 + 100;
 				}
-				else if (block > 200.0 && block - (double)((int)(block / 100.0) * 100) > 0.0)
+				else if (block > 200.0 && block - (int)(block / 100.0) * 100 > 0.0)
 				{
-					if (block - (double)((int)(block / 100.0) * 100) < 50.0)
+					if (block - (int)(block / 100.0) * 100 < 50.0)
 					{
 						block = (int)(block / 100.0) * 100 + 50;
 					}
@@ -1694,9 +1692,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool isVista()
 	{
-		string text = null;
-		text = GetOSVersion();
-		if (Convert.ToInt32(text) == 6)
+		if (Convert.ToInt32(GetOSVersion()) == 6)
 		{
 			bVista = true;
 		}
@@ -1753,217 +1749,213 @@ internal partial class Module1
 	/// </summary>
 	internal static ConvertToPS GetConvertFrom(ref string szInUnit)
 	{
-		string text = null;
 		ConvertToPS result = ConvertToPS.None;
-		text = szInUnit.Replace(" ", "");
-		string text2 = null;
-		text2 = GetPanUnits(text);
-		text = text2;
-		if (string.Compare(text, "CC") == 0)
+		string szUnit = GetPanUnits(szInUnit.Replace(" ", ""));
+		if (string.Compare(szUnit, "CC") == 0)
 		{
 			result = ConvertToPS.None;
 		}
-		else if (string.Compare(text, "M3") == 0)
+		else if (string.Compare(szUnit, "M3") == 0)
 		{
 			result = ConvertToPS.m3;
 		}
-		else if (string.Compare(text, "FT3") == 0)
+		else if (string.Compare(szUnit, "FT3") == 0)
 		{
 			result = ConvertToPS.F3;
 		}
-		else if (string.Compare(text, "GAL") == 0)
+		else if (string.Compare(szUnit, "GAL") == 0)
 		{
 			result = ConvertToPS.Gallons;
 		}
-		else if (string.Compare(text, "BBL") == 0)
+		else if (string.Compare(szUnit, "BBL") == 0)
 		{
 			result = ConvertToPS.Barrels;
 		}
-		else if (string.Compare(text, "LITERS") == 0)
+		else if (string.Compare(szUnit, "LITERS") == 0)
 		{
 			result = ConvertToPS.Liters;
 		}
-		else if (string.Compare(text, "IN3") == 0)
+		else if (string.Compare(szUnit, "IN3") == 0)
 		{
 			result = ConvertToPS.in3;
 		}
-		else if (string.Compare(text, "FARENHEIT") == 0)
+		else if (string.Compare(szUnit, "FARENHEIT") == 0)
 		{
 			result = ConvertToPS.None;
 		}
-		else if (string.Compare(text, "CELCIUS") == 0)
+		else if (string.Compare(szUnit, "CELCIUS") == 0)
 		{
 			result = ConvertToPS.DegC;
 		}
-		else if (string.Compare(text, "RANKINE") == 0)
+		else if (string.Compare(szUnit, "RANKINE") == 0)
 		{
 			result = ConvertToPS.DegR;
 		}
-		else if (string.Compare(text, "KELVIN") == 0)
+		else if (string.Compare(szUnit, "KELVIN") == 0)
 		{
 			result = ConvertToPS.Kelvin;
 		}
-		else if (string.Compare(text, "PSIA") == 0)
+		else if (string.Compare(szUnit, "PSIA") == 0)
 		{
 			result = ConvertToPS.None;
 		}
-		else if (string.Compare(text, "PA") == 0)
+		else if (string.Compare(szUnit, "PA") == 0)
 		{
 			result = ConvertToPS.PA;
 		}
-		else if (string.Compare(text, "BARA") == 0)
+		else if (string.Compare(szUnit, "BARA") == 0)
 		{
 			result = ConvertToPS.BARA;
 		}
-		else if (string.Compare(text, "BARG") == 0)
+		else if (string.Compare(szUnit, "BARG") == 0)
 		{
 			result = ConvertToPS.BARG;
 		}
-		else if (string.Compare(text, "KPAA") == 0)
+		else if (string.Compare(szUnit, "KPAA") == 0)
 		{
 			result = ConvertToPS.KPAA;
 		}
-		else if (string.Compare(text, "KPAG") == 0)
+		else if (string.Compare(szUnit, "KPAG") == 0)
 		{
 			result = ConvertToPS.KPAG;
 		}
-		else if (string.Compare(text, "PSIG") == 0)
+		else if (string.Compare(szUnit, "PSIG") == 0)
 		{
 			result = ConvertToPS.PSIG;
 		}
-		else if (string.Compare(text, "PA") == 0)
+		else if (string.Compare(szUnit, "PA") == 0)
 		{
 			result = ConvertToPS.PA;
 		}
-		else if (string.Compare(text, "PSFG") == 0)
+		else if (string.Compare(szUnit, "PSFG") == 0)
 		{
 			result = ConvertToPS.PSFG;
 		}
-		else if (string.Compare(text, "MPAG") == 0)
+		else if (string.Compare(szUnit, "MPAG") == 0)
 		{
 			result = ConvertToPS.MPAG;
 		}
-		else if (string.Compare(text, "MPAA") == 0)
+		else if (string.Compare(szUnit, "MPAA") == 0)
 		{
 			result = ConvertToPS.MPAA;
 		}
-		else if (string.Compare(text, "CM3/SEC") == 0)
+		else if (string.Compare(szUnit, "CM3/SEC") == 0)
 		{
 			result = ConvertToPS.None;
 		}
-		else if (string.Compare(text, "CM3/MIN") == 0)
+		else if (string.Compare(szUnit, "CM3/MIN") == 0)
 		{
 			result = ConvertToPS.Gcm3Min;
 		}
-		else if (string.Compare(text, "CM3/HOUR") == 0)
+		else if (string.Compare(szUnit, "CM3/HOUR") == 0)
 		{
 			result = ConvertToPS.Gcm3Hour;
 		}
-		else if (string.Compare(text, "CM3/DAY") == 0)
+		else if (string.Compare(szUnit, "CM3/DAY") == 0)
 		{
 			result = ConvertToPS.Gcm3Day;
 		}
-		else if (string.Compare(text, "BBL/SEC") == 0)
+		else if (string.Compare(szUnit, "BBL/SEC") == 0)
 		{
 			result = ConvertToPS.GBblSec;
 		}
-		else if (string.Compare(text, "BBL/MIN") == 0)
+		else if (string.Compare(szUnit, "BBL/MIN") == 0)
 		{
 			result = ConvertToPS.GBblMin;
 		}
-		else if (string.Compare(text, "BBL/HOUR") == 0)
+		else if (string.Compare(szUnit, "BBL/HOUR") == 0)
 		{
 			result = ConvertToPS.GBblHour;
 		}
-		else if (string.Compare(text, "BBL/DAY") == 0)
+		else if (string.Compare(szUnit, "BBL/DAY") == 0)
 		{
 			result = ConvertToPS.LSTBDay;
 		}
-		else if (string.Compare(text, "FT3/SEC") == 0)
+		else if (string.Compare(szUnit, "FT3/SEC") == 0)
 		{
 			result = ConvertToPS.GF3Sec;
 		}
-		else if (string.Compare(text, "FT3/MIN") == 0)
+		else if (string.Compare(szUnit, "FT3/MIN") == 0)
 		{
 			result = ConvertToPS.GF3Min;
 		}
-		else if (string.Compare(text, "FT3/HOUR") == 0)
+		else if (string.Compare(szUnit, "FT3/HOUR") == 0)
 		{
 			result = ConvertToPS.GF3Hour;
 		}
-		else if (string.Compare(text, "FT3/DAY") == 0)
+		else if (string.Compare(szUnit, "FT3/DAY") == 0)
 		{
 			result = ConvertToPS.GF3Day;
 		}
-		else if (string.Compare(text, "IN3/SEC") == 0)
+		else if (string.Compare(szUnit, "IN3/SEC") == 0)
 		{
 			result = ConvertToPS.Gin3Sec;
 		}
-		else if (string.Compare(text, "IN3/MIN") == 0)
+		else if (string.Compare(szUnit, "IN3/MIN") == 0)
 		{
 			result = ConvertToPS.Gin3Min;
 		}
-		else if (string.Compare(text, "IN3/HOUR") == 0)
+		else if (string.Compare(szUnit, "IN3/HOUR") == 0)
 		{
 			result = ConvertToPS.Gin3Hour;
 		}
-		else if (string.Compare(text, "IN3/DAY") == 0)
+		else if (string.Compare(szUnit, "IN3/DAY") == 0)
 		{
 			result = ConvertToPS.Gin3Day;
 		}
-		else if (string.Compare(text, "M3/DAY") == 0)
+		else if (string.Compare(szUnit, "M3/DAY") == 0)
 		{
 			result = ConvertToPS.LSm3Day;
 		}
-		else if (string.Compare(text, "M3/HOUR") == 0)
+		else if (string.Compare(szUnit, "M3/HOUR") == 0)
 		{
 			result = ConvertToPS.Lm3Hour;
 		}
-		else if (string.Compare(text, "M3/MIN") == 0)
+		else if (string.Compare(szUnit, "M3/MIN") == 0)
 		{
 			result = ConvertToPS.Gm3Min;
 		}
-		else if (string.Compare(text, "M3/DIA") == 0)
+		else if (string.Compare(szUnit, "M3/DIA") == 0)
 		{
 			result = ConvertToPS.Lm3Dia;
 		}
-		else if (string.Compare(text, "M3/SEC") == 0)
+		else if (string.Compare(szUnit, "M3/SEC") == 0)
 		{
 			result = ConvertToPS.Gm3Sec;
 		}
-		else if (string.Compare(text, "LITERS/MIN") == 0)
+		else if (string.Compare(szUnit, "LITERS/MIN") == 0)
 		{
 			result = ConvertToPS.GlitMin;
 		}
-		else if (string.Compare(text, "MMSCF/DAY") == 0)
+		else if (string.Compare(szUnit, "MMSCF/DAY") == 0)
 		{
 			result = ConvertToPS.GMMscfDay;
 		}
-		else if (string.Compare(text, "MSCF/DAY") == 0)
+		else if (string.Compare(szUnit, "MSCF/DAY") == 0)
 		{
 			result = ConvertToPS.GMscfDay;
 		}
-		else if (string.Compare(text, "M3/DAY(*1E-03)") == 0)
+		else if (string.Compare(szUnit, "M3/DAY(*1E-03)") == 0)
 		{
 			result = ConvertToPS.GSm3Day1E3;
 		}
-		else if (string.Compare(text, "M3/DAY(*1E-03) st") == 0)
+		else if (string.Compare(szUnit, "M3/DAY(*1E-03) st") == 0)
 		{
 			result = ConvertToPS.Gm3Day1E3;
 		}
-		else if (string.Compare(text, "M3[VN]/H") == 0)
+		else if (string.Compare(szUnit, "M3[VN]/H") == 0)
 		{
 			result = ConvertToPS.Gm3VnHour;
 		}
-		else if (string.Compare(text, "M3/DAY(15C)") == 0)
+		else if (string.Compare(szUnit, "M3/DAY(15C)") == 0)
 		{
 			result = ConvertToPS.Gm3Day15C;
 		}
-		else if (string.Compare(text, "M3/DIA(20C)") == 0)
+		else if (string.Compare(szUnit, "M3/DIA(20C)") == 0)
 		{
 			result = ConvertToPS.Gm3Dia20C;
 		}
-		else if (string.Compare(text, "T.M3-VN/DAY") == 0)
+		else if (string.Compare(szUnit, "T.M3-VN/DAY") == 0)
 		{
 			result = ConvertToPS.GTm3VnDay;
 		}
