@@ -105,36 +105,21 @@ namespace ObreVel
 			// defaults below apply.
 			if (String.Compare(DataInit, "True") == 0)
 			{
-				Color PColor1 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("BackGround")));
-				Plot.BackgroundColor = PColor1;
-				Color PColor2 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor1")));
-				Plot.PressureColor1 = PColor2;
-				Color PColor3 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor2")));
-				Plot.PressureColor2 = PColor3;
-				Color PColor4 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor3")));
-				Plot.PressureColor3 = PColor4;
-				Color PColor5 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor4")));
-				Plot.PressureColor4 = PColor5;
-				Color TColor1 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor1")));
-				Plot.TemperatureColor1 = TColor1;
-				Color TColor2 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor2")));
-				Plot.TemperatureColor2 = TColor2;
-				Color TColor3 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor3")));
-				Plot.TemperatureColor3 = TColor3;
-				Color TColor4 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor4")));
-				Plot.TemperatureColor4 = TColor4;
-				Color PSCaleColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("ScaleColor")));							
-				Plot.ScaleColor = PSCaleColor;
-				Color PTimeColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TimeColor")));
-				Plot.TimeColor = PTimeColor;
-				Color PVertGridColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("VertGridColor")));
-				Plot.VertGridColor = PVertGridColor;
-				Color PHorzGridColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("HorzGridColor")));
-				Plot.HorzGridColor = PHorzGridColor;
-				Color PVolumeColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("VolumeColor")));
-				Plot.VolumeColor = PVolumeColor;
-				Color PUnknownColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("Unknown1")));
-				Plot.UnKnownColor = PUnknownColor;
+				Plot.BackgroundColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("BackGround")));
+				Plot.PressureColor1 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor1")));
+				Plot.PressureColor2 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor2")));
+				Plot.PressureColor3 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor3")));
+				Plot.PressureColor4 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("PressureColor4")));
+				Plot.TemperatureColor1 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor1")));
+				Plot.TemperatureColor2 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor2")));
+				Plot.TemperatureColor3 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor3")));
+				Plot.TemperatureColor4 = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TemperatureColor4")));
+				Plot.ScaleColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("ScaleColor")));
+				Plot.TimeColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("TimeColor")));
+				Plot.VertGridColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("VertGridColor")));
+				Plot.HorzGridColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("HorzGridColor")));
+				Plot.VolumeColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("VolumeColor")));
+				Plot.UnKnownColor = Color.FromArgb(Convert.ToInt32((string)cp.get_UserSetting("Unknown1")));
 				// Convert.ToBoolean needs "True" or "False" text; any other string throws here.
 				Plot.bDrawHorzGrid = Convert.ToBoolean((string)cp.get_UserSetting("HorzGridChecked"));
 				Plot.bDrawVertGrid = Convert.ToBoolean((string)cp.get_UserSetting("VertGridChecked"));				
@@ -196,44 +181,22 @@ namespace ObreVel
 			}
 			else
 			{
-				Color	PBackgroundColor, PForegroundColor, 
-						PPressureColor1, PPressureColor2, PPressureColor3, PPressureColor4,
-						PTemperatureColor1, PTemperatureColor2, PTemperatureColor3, PTemperatureColor4,
-						PVolumeColor, PUnKnownColor, PTimeColor,
-						PVertGridColor, PHorzGridColor, PScaleColor;
-
-				PBackgroundColor = Color.LightBlue;
-				Plot.BackgroundColor = PBackgroundColor;
-				PForegroundColor = Color.Black;
-				Plot.ForegroundColor = PForegroundColor;
-				PPressureColor1 = Color.Black;
-				Plot.PressureColor1 = PPressureColor1;
-				PPressureColor2 = Color.Black;
-				Plot.PressureColor2 = PPressureColor2;
-				PPressureColor3 = Color.Black;
-				Plot.PressureColor3 = PPressureColor3;
-				PPressureColor4 = Color.Black;
-				Plot.PressureColor4 = PPressureColor4;
-				PTemperatureColor1 = Color.Black;
-				Plot.TemperatureColor1 = PTemperatureColor1;
-				PTemperatureColor2 = Color.Black;
-				Plot.TemperatureColor2 = PTemperatureColor2;
-				PTemperatureColor3 = Color.Black;
-				Plot.TemperatureColor3 = PTemperatureColor3;
-				PTemperatureColor4 = Color.Black;
-				Plot.TemperatureColor4 = PTemperatureColor4;
-				PVolumeColor = Color.Black;
-				Plot.VolumeColor = PVolumeColor;
-				PUnKnownColor = Color.Black;
-				Plot.UnKnownColor = PUnKnownColor;
-				PTimeColor = Color.Black;
-				Plot.TimeColor = PTimeColor;
-				PVertGridColor = Color.Black;
-				Plot.VertGridColor = PVertGridColor;
-				PHorzGridColor = Color.Black;
-				Plot.HorzGridColor = PHorzGridColor;
-				PScaleColor = Color.Black;
-				Plot.ScaleColor = PScaleColor;
+				Plot.BackgroundColor = Color.LightBlue;
+				Plot.ForegroundColor = Color.Black;
+				Plot.PressureColor1 = Color.Black;
+				Plot.PressureColor2 = Color.Black;
+				Plot.PressureColor3 = Color.Black;
+				Plot.PressureColor4 = Color.Black;
+				Plot.TemperatureColor1 = Color.Black;
+				Plot.TemperatureColor2 = Color.Black;
+				Plot.TemperatureColor3 = Color.Black;
+				Plot.TemperatureColor4 = Color.Black;
+				Plot.VolumeColor = Color.Black;
+				Plot.UnKnownColor = Color.Black;
+				Plot.TimeColor = Color.Black;
+				Plot.VertGridColor = Color.Black;
+				Plot.HorzGridColor = Color.Black;
+				Plot.ScaleColor = Color.Black;
 				Plot.bDrawHorzGrid = true;
 				Plot.bDrawVertGrid = true;
 				Plot.PressureLType1 = DashStyle.Solid;
@@ -692,7 +655,7 @@ namespace ObreVel
 		
 				RectangleF rect = new Rectangle(0, 0, 500, 500);
 
-				region = pg.MeasureCharacterRanges(text, font, (RectangleF)rect, sf);
+				region = pg.MeasureCharacterRanges(text, font, rect, sf);
 
 				RectangleF bounds = region[0].GetBounds(pg);
 				region[0].Dispose();
@@ -713,9 +676,6 @@ namespace ObreVel
 								System.Drawing.Printing.PrintPageEventArgs pe) 
 		{ 
 			Rectangle mgnArea, pgArea;
-
-			mgnArea = new Rectangle();
-			pgArea = new Rectangle();
 
 			pe.HasMorePages = false;
 
