@@ -81,7 +81,6 @@ namespace ObreVel
 
         public ChartProp(Object sender)
         {
-            int i;
             string ss;
 
             formSettings.ReadUserData();
@@ -98,8 +97,7 @@ namespace ObreVel
             {
                 // Colours are stored as the signed decimal string of Color.ToArgb(), so FromArgb
                 // here restores the alpha byte too. For example, opaque red is stored as "-65536".
-                Color mycolor = Color.FromArgb(Convert.ToInt32((String)formSettings.get_UserSetting("BackGround")));
-                BTBackground.BackColor = mycolor;
+                BTBackground.BackColor = Color.FromArgb(Convert.ToInt32((String)formSettings.get_UserSetting("BackGround")));
                 BTUnknown1.BackColor = Color.FromArgb(Convert.ToInt32((String)formSettings.get_UserSetting("Unknown1")));
                 BTHorzGrid.BackColor = Color.FromArgb(Convert.ToInt32((String)formSettings.get_UserSetting("HorzGridColor")));
                 BTVertGrid.BackColor = Color.FromArgb(Convert.ToInt32((String)formSettings.get_UserSetting("VertGridColor")));
@@ -136,30 +134,18 @@ namespace ObreVel
                 // The up-down controls allow only 1..5, and assigning a value outside that range
                 // throws. Convert.ToInt32 also throws if the stored string has a decimal part,
                 // such as "2.0".
-                Decimal K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth1"));
-                UDPressureWidth1.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth2"));
-                UDPressureWidth2.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth3"));
-                UDPressureWidth3.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth4"));
-                UDPressureWidth4.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth1"));
-                UDTemperatureWidth1.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth2"));
-                UDTemperatureWidth2.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth3"));
-                UDTemperatureWidth3.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth4"));
-                UDTemperatureWidth4.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("VolumeWidth1"));
-                UDVolumeWidth.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("VertGridWidth"));
-                UDVertGridWidth.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("HorzGridWidth"));
-                UDHorzGridWidth.Value = K;
-                K = (Decimal)Convert.ToInt32((String)formSettings.get_UserSetting("UnknownWidth1"));
-                UDUnKnownWidth.Value = K;
+                UDPressureWidth1.Value = Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth1"));
+                UDPressureWidth2.Value = Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth2"));
+                UDPressureWidth3.Value = Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth3"));
+                UDPressureWidth4.Value = Convert.ToInt32((String)formSettings.get_UserSetting("PressureWidth4"));
+                UDTemperatureWidth1.Value = Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth1"));
+                UDTemperatureWidth2.Value = Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth2"));
+                UDTemperatureWidth3.Value = Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth3"));
+                UDTemperatureWidth4.Value = Convert.ToInt32((String)formSettings.get_UserSetting("TemperatureWidth4"));
+                UDVolumeWidth.Value = Convert.ToInt32((String)formSettings.get_UserSetting("VolumeWidth1"));
+                UDVertGridWidth.Value = Convert.ToInt32((String)formSettings.get_UserSetting("VertGridWidth"));
+                UDHorzGridWidth.Value = Convert.ToInt32((String)formSettings.get_UserSetting("HorzGridWidth"));
+                UDUnKnownWidth.Value = Convert.ToInt32((String)formSettings.get_UserSetting("UnknownWidth1"));
 
                 string FName;
                 float FSize = 0;
@@ -224,18 +210,18 @@ namespace ObreVel
 
                 // Setting 1 here matches the minimum of every width control. With no stored
                 // settings, every line starts one unit wide.
-                UDPressureWidth1.Value = i = 1;
-                UDPressureWidth2.Value = i = 1;
-                UDPressureWidth3.Value = i = 1;
-                UDPressureWidth4.Value = i = 1;
-                UDTemperatureWidth1.Value = i = 1;
-                UDTemperatureWidth2.Value = i = 1;
-                UDTemperatureWidth3.Value = i = 1;
-                UDTemperatureWidth4.Value = i = 1;
-                UDVolumeWidth.Value = i = 1;
-                UDHorzGridWidth.Value = i = 1;
-                UDVertGridWidth.Value = i = 1;
-                UDUnKnownWidth.Value = i = 1;
+                UDPressureWidth1.Value = 1;
+                UDPressureWidth2.Value = 1;
+                UDPressureWidth3.Value = 1;
+                UDPressureWidth4.Value = 1;
+                UDTemperatureWidth1.Value = 1;
+                UDTemperatureWidth2.Value = 1;
+                UDTemperatureWidth3.Value = 1;
+                UDTemperatureWidth4.Value = 1;
+                UDVolumeWidth.Value = 1;
+                UDHorzGridWidth.Value = 1;
+                UDVertGridWidth.Value = 1;
+                UDUnKnownWidth.Value = 1;
 
                 CBPressureLType1.SelectedIndex = 0;
                 CBPressureLType2.SelectedIndex = 0;
@@ -416,7 +402,7 @@ namespace ObreVel
             string FName;
             float FSize = 0;
             FontStyle TempStyle = FontStyle.Regular;
-            string TempSTyle = null;
+            string szStyle = null;
 
             // ToArgb yields a signed int, so bright colours are stored as negative numbers. The
             // constructor reverses this with Color.FromArgb.
@@ -556,22 +542,22 @@ namespace ObreVel
             switch (TempStyle)
             {
                 case FontStyle.Regular:
-                    TempSTyle = "Regular";
+                    szStyle = "Regular";
                     break;
 
                 case FontStyle.Bold:
-                    TempSTyle = "Bold";
+                    szStyle = "Bold";
                     break;
 
                 case FontStyle.Italic:
-                    TempSTyle = "Italic";
+                    szStyle = "Italic";
                     break;
 
                 case FontStyle.Italic | FontStyle.Bold:
                     break;
 
                 case FontStyle.Underline:
-                    TempSTyle = "Underline";
+                    szStyle = "Underline";
                     break;
 
                 case FontStyle.Underline | FontStyle.Bold:
@@ -584,12 +570,12 @@ namespace ObreVel
                     break;
 
                 case FontStyle.Strikeout:
-                    TempSTyle = "Strikeout";
+                    szStyle = "Strikeout";
                     break;
             }
-            if (TempSTyle == null)
-                TempSTyle = TempStyle.ToString();
-            formSettings.set_UserSetting("FontStyle", TempSTyle);
+            if (szStyle == null)
+                szStyle = TempStyle.ToString();
+            formSettings.set_UserSetting("FontStyle", szStyle);
         }
         private void InitializeComponent()
         {
