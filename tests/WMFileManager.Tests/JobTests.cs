@@ -10,8 +10,8 @@ using Xunit;
 namespace WMFileManager.Tests
 {
     /// <summary>
-    /// One test a job of shared/JOBS.md, run through the calls the host makes and the window's own
-    /// handlers.
+    /// One test for each thing a user does with the library, run through the calls the host makes
+    /// and the window's own handlers.
     /// </summary>
     public class JobTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace WMFileManager.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: LAS parsing and its errors, units and conversions, axis
+    /// The rules the imports and the chart rest on: LAS parsing and its errors, units and conversions, axis
     /// rounding, the settings file and the chart's zoom, pan, divider and marker state.
     /// </summary>
     public class RuleTests
