@@ -342,8 +342,6 @@ namespace ObreVel
 		public int ShowRevPoint(int XIndex, int YIndex, int Left, int Top,
                 int Width, int Height)
         {
-                int ret;
-
                 if (lLastRevPointXIndex >= 0)
                 {
                         DrawRevPoint(lLastRevPointXIndex, lLastRevPointYIndex,
@@ -352,8 +350,7 @@ namespace ObreVel
                 }
                 if (bRedrawObjects == true || bGridView == true)
                 {
-                	ret = lLastRevPointXIndex;
-                	return ret;
+                	return lLastRevPointXIndex;
                 }
 
                 if (XIndex >= 0)
@@ -371,8 +368,7 @@ namespace ObreVel
                                 lLastRevPointYIndex = -1;
                         }
 		   }
-	     ret = lLastRevPointXIndex;
-	     return ret;
+	     return lLastRevPointXIndex;
         }
 
 		public void PrintHardCopy(Graphics pg, int Width, int Height)
@@ -435,7 +431,6 @@ namespace ObreVel
 			// Variables for drawing reverse points
 			int X1, Y1, X2, Y2, dimPoint = 4;
 			double YPixelsPerUnit, XPixelsPerUnit;
-			bool ret;
 			
 			YPixelsPerUnit = 1.0 / XWin.V0;
 			XPixelsPerUnit = 1.0 / XWin.V2;
@@ -443,8 +438,7 @@ namespace ObreVel
 			// Like getX, no marker without a marker curve or past its points.
 			if (XIndex < 0 || PMouse == null || XIndex >= ((XLPoly)PMouse).dy.Length)
 			{
-				ret = false;
-				return ret;
+				return false;
 			}
 			X1 = (int)((YIndex + 1 - XWin.S2) * (XPixelsPerUnit) *
 					XWin.V3 + XWin.A2) +
@@ -455,8 +449,7 @@ namespace ObreVel
 
 			if (Y1 - Top < 0 || Y1 - Top > Height || X1 <=0)
 			{
-				ret = false;
-				return ret;
+				return false;
 			}
 
 			X2 = X1 + dimPoint;
@@ -470,8 +463,7 @@ namespace ObreVel
 			iLastRevY = Y1 + dimPoint;
 
 			iLastRevWidth = dimPoint;
-			ret = true;
-			return ret;
+			return true;
 		}
 
 
